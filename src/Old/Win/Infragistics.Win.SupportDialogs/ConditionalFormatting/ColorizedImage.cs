@@ -1,0 +1,14 @@
+namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
+{
+	internal enum ColorizedImage
+	{
+		Delete,
+		DownArrow,
+		UpArrow,
+		IncreaseFont,
+		DecreaseFont,
+		Bold,
+		Italics,
+		Strikeout
+	}
+}

@@ -1,0 +1,9 @@
+namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
+{
+	internal enum ControlToFocus
+	{
+		First,
+		Last,
+		None
+	}
+}

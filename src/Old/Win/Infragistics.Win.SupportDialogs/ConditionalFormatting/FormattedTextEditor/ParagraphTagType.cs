@@ -1,0 +1,10 @@
+namespace Infragistics.Win.SupportDialogs.FormattedTextEditor
+{
+	internal enum ParagraphTagType
+	{
+		Left,
+		Center,
+		Right,
+		Justify
+	}
+}

@@ -1,0 +1,7 @@
+namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
+{
+	internal enum StyleSelectorPropIds : int	
+	{
+		SelectedStyle,
+	}
+}

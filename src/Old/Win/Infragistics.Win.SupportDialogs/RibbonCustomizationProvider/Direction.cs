@@ -1,0 +1,8 @@
+namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
+{
+    internal enum Direction
+    {
+        Up,
+        Down
+    }
+}
