@@ -136,5 +136,33 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
         }
 
         #endregion // ResolveFileMenuStyle
+
+        #region StripMnemonics
+
+        /// <summary>
+        /// Returns the text without its '&amp;' mnemonic markers; a doubled '&amp;&amp;' stands for one '&amp;'.
+        /// </summary>
+        internal static string StripMnemonics(string text)
+        {
+            if (string.IsNullOrEmpty(text) || text.IndexOf('&') < 0)
+                return text;
+
+            System.Text.StringBuilder sb = new System.Text.StringBuilder(text.Length);
+            for (int i = 0; i < text.Length; i++)
+            {
+                if (text[i] == '&')
+                {
+                    i++;
+                    if (i == text.Length)
+                        break;
+                }
+
+                sb.Append(text[i]);
+            }
+
+            return sb.ToString();
+        }
+
+        #endregion // StripMnemonics
     }
 }

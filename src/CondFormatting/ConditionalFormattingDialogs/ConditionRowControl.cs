@@ -328,6 +328,12 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
                     }
                     this.deleteButton.Focus();
                     break;
+                case ControlToFocus.ActionImage:
+                    this.ddbStyleSelector.Focus();
+                    break;
+                case ControlToFocus.OperatorEditor:
+                    this.cmbConditionOperator.Focus();
+                    break;
             }
         }
 

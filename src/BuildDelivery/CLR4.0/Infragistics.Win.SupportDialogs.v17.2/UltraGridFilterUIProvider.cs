@@ -2688,7 +2688,7 @@ namespace Infragistics.Win.SupportDialogs.FilterUIProvider
 
 					// prevent the scrolling of the tree nodes so that they always fully show. Prevents odd things
 					// like tree displaying as empty, then displaying the filled tree when scrolled up all the way
-					this.tree.ScrollBounds = ScrollBounds.ScrollToFill;
+					this.tree.ScrollBounds = Infragistics.Win.UltraWinTree.ScrollBounds.ScrollToFill;
 
 					this.tree.CreationFilter = this.creationFilter;
 					this.tree.DrawFilter = this.drawFilter;

@@ -960,7 +960,7 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
 
 		#region MainConditionGroupControl_PropertyChanged
 
-		private void MainConditionGroupControl_PropertyChanged( object sender, PropertyChangedEventArgs e )
+		private void MainConditionGroupControl_PropertyChanged( object sender, System.ComponentModel.PropertyChangedEventArgs e )
 		{
 			switch ( e.PropertyName )
 			{

@@ -588,18 +588,6 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
 
 		#region RibbonItemTreeNodeType
 
-		/// <summary>
-		/// RibbonItemTreeNodeType
-		/// </summary>
-		internal enum RibbonItemTreeNodeType
-		{
-			ContextualNode,
-			NewGroupNode,
-			RibbonGroupNode,
-			RibbonTabNode,
-			ToolNode
-		}
-
 		internal abstract RibbonItemTreeNodeType RibbonItemNodeType
 		{
 			get;

@@ -4,6 +4,8 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
 	{
 		First,
 		Last,
-		None
+		None,
+		ActionImage,
+		OperatorEditor
 	}
 }

@@ -3,6 +3,7 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
     internal enum Direction
     {
         Up,
-        Down
+        Down,
+        Forward = Up
     }
 }

@@ -7,6 +7,11 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
     internal enum RibbonItemTreeNodeType
     {
         /// <summary>
+        /// No node.
+        /// </summary>
+        None,
+
+        /// <summary>
         /// A <see cref="RibbonItemTreeNodeClasses.ContextualTreeNode"/>
         /// </summary>
         ContextualNode,

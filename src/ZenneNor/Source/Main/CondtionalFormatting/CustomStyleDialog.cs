@@ -252,7 +252,7 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
                 {
                     AppearanceBase a = recentAppearances[i].Clone() as AppearanceBase;
 
-                    if (!a.HavePropertiesBeenSet(AppearancePropFlags.AllRendering))
+                    if (!a.HavePropertiesBeenSet(AppearancePropFlags.AllRender))
                         break;
 
                     UltraLabel lbl = this.tableLayoutPanel4.Controls[i] as UltraLabel;

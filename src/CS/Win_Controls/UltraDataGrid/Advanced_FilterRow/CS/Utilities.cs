@@ -8,6 +8,34 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
 {
     internal class Utilities
     {
+        /// <summary>
+        /// True when the assembly runs with full trust, so that a permission it holds may be asserted.
+        /// </summary>
+        internal static bool CanAssert
+        {
+            get { return AppDomain.CurrentDomain.IsFullyTrusted; }
+        }
+
+        internal static void AddMessageFilter(System.Windows.Forms.IMessageFilter filter)
+        {
+            System.Windows.Forms.Application.AddMessageFilter(filter);
+        }
+
+        internal static void RemoveMessageFilter(System.Windows.Forms.IMessageFilter filter)
+        {
+            System.Windows.Forms.Application.RemoveMessageFilter(filter);
+        }
+
+        internal static System.Windows.Forms.Timer CreateTimer()
+        {
+            return new System.Windows.Forms.Timer();
+        }
+
+        internal static void DrawControlToBitmap(System.Windows.Forms.Control control, Bitmap bitmap, Rectangle targetBounds)
+        {
+            control.DrawToBitmap(bitmap, targetBounds);
+        }
+
         internal static Image GetColorizedImage(ColorizedImage colorizedImageType, Color foreColor)
         {
             string resourceName;

@@ -1,0 +1,11 @@
+// Stand-in for a part of the suite's Infragistics.Win.UltraWinScrollBar namespace, which can't be had here;
+// written only from how this project's code calls it.
+using System;
+
+namespace Infragistics.Win.UltraWinScrollBar
+{
+	public enum ScrollBarDisplayStyle
+	{
+		AsNeeded, Never
+	}
+}
