@@ -240,14 +240,14 @@ namespace Infragistics.Win.Misc
 
 		/// <summary>Drops down: <see cref="OnDroppingDown"/> first; unless cancelled and if there is a
 		/// <see cref="PopupItem"/>, shows it; only then is <see cref="IsDroppedDown"/> true.</summary>
-		internal bool DropDown()
+		internal void DropDown()
 		{
 			if (this.isDroppedDown)
-				return false;
+				return;
 			CancelEventArgs e = new CancelEventArgs();
 			this.OnDroppingDown(e);
 			if (e.Cancel || this.popupItem == null)
-				return false;
+				return;
 			UltraPopupControlContainer container = this.popupItem as UltraPopupControlContainer;
 			if (container != null)
 				container.Show(this);
@@ -255,7 +255,6 @@ namespace Infragistics.Win.Misc
 			if (menu != null)
 				menu.ShowPopup(this.PointToScreen(new Point(0, this.Height)), this);
 			this.isDroppedDown = true;
-			return true;
 		}
 
 		/// <summary>Hides the drop-down, then calls <see cref="OnClosedUp"/>.</summary>
@@ -281,13 +280,24 @@ namespace Infragistics.Win.Misc
 		{
 		}
 
+		/// <summary>A click closes up a shown drop-down, otherwise drops down (a menu may have closed itself).</summary>
 		protected override void OnClick(EventArgs e)
 		{
 			base.OnClick(e);
+			bool wasShown = this.isDroppedDown && this.IsPopupShown();
 			if (this.isDroppedDown)
 				this.CloseUp();
-			else
+			if (!wasShown)
 				this.DropDown();
+		}
+
+		private bool IsPopupShown()
+		{
+			UltraPopupControlContainer container = this.popupItem as UltraPopupControlContainer;
+			if (container != null)
+				return container.IsDisplayed;
+			PopupMenuTool menu = this.popupItem as PopupMenuTool;
+			return menu != null && menu.IsOpen;
 		}
 
 		protected override void Dispose(bool disposing)
