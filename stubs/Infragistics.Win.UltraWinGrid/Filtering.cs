@@ -2,7 +2,6 @@
 // written only from how this project's code calls it: column filters, their conditions and operands, and the
 // texts and helpers the filter drop-down relies on.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -152,7 +151,7 @@ namespace Infragistics.Win.UltraWinGrid
 	}
 
 	// The live filters of a band or of sibling rows, one per column, created on first use.
-	public class ColumnFiltersCollection : IEnumerable<ColumnFilter>
+	public class ColumnFiltersCollection
 	{
 		private readonly Dictionary<UltraGridColumn, ColumnFilter> filters = new Dictionary<UltraGridColumn, ColumnFilter>();
 		private readonly Action changed;
@@ -175,9 +174,6 @@ namespace Infragistics.Win.UltraWinGrid
 				return filter;
 			}
 		}
-
-		public IEnumerator<ColumnFilter> GetEnumerator() { return this.filters.Values.GetEnumerator(); }
-		IEnumerator IEnumerable.GetEnumerator() { return this.GetEnumerator(); }
 
 		internal bool MeetsCriteria(UltraGridRow row)
 		{

@@ -330,9 +330,6 @@ namespace Infragistics.Win.UltraWinGrid
 			this.band = band;
 		}
 
-		public int Count { get { return this.columns.Count; } }
-		public UltraGridColumn this[int index] { get { return this.columns[index]; } }
-
 		public UltraGridColumn this[string key]
 		{
 			get
@@ -424,7 +421,7 @@ namespace Infragistics.Win.UltraWinGrid
 			this.Caption = caption;
 		}
 
-		public string Caption { get; set; }
+		public string Caption { get; private set; }
 	}
 
 	public class RowLayoutColumnInfo
@@ -452,10 +449,10 @@ namespace Infragistics.Win.UltraWinGrid
 
 		public int Count { get { return this.rows.Count; } }
 		public UltraGridRow this[int index] { get { return this.rows[index]; } }
-		public UltraGridBand Band { get { return this.band; } }
 		public UltraGridRow ParentRow { get { return this.parentRow; } }
 		public UltraGridFilterRow FilterRow { get { return null; } }
 		public int VisibleRowCount { get { return this.rows.FindAll(r => !r.IsFilteredOut).Count; } }
+		internal UltraGridBand Band { get { return this.band; } }
 		internal IList List { get { return this.list; } }
 		internal UltraGridBase Grid { get { return this.band.Layout.Grid; } }
 
@@ -590,16 +587,13 @@ namespace Infragistics.Win.UltraWinGrid
 
 	public class UltraGridChildBand
 	{
-		private readonly UltraGridBand band;
 		private readonly RowsCollection rows;
 
-		internal UltraGridChildBand(UltraGridBand band, RowsCollection rows)
+		internal UltraGridChildBand(RowsCollection rows)
 		{
-			this.band = band;
 			this.rows = rows;
 		}
 
-		public UltraGridBand Band { get { return this.band; } }
 		public RowsCollection Rows { get { return this.rows; } }
 	}
 
@@ -699,7 +693,7 @@ namespace Infragistics.Win.UltraWinGrid
 			foreach (KeyValuePair<PropertyDescriptor, UltraGridBand> child in this.Band.ChildBandProperties)
 			{
 				RowsCollection rows = new RowsCollection(child.Value, this);
-				list.Add(new UltraGridChildBand(child.Value, rows));
+				list.Add(new UltraGridChildBand(rows));
 				rows.Bind(child.Key.GetValue(this.listObject) as IList);
 			}
 			this.childBands = list.Count > 0 ? list.AsReadOnly() : null;
