@@ -13,6 +13,8 @@ namespace Example
 		private static readonly KeyValuePair<string, Action<IWin32Window>>[] Jobs =
 		{
 			Job("hyperlink", FormattedText.HyperLink),
+			Job("font", FormattedText.Font),
+			Job("image", FormattedText.Image),
 		};
 
 		private static KeyValuePair<string, Action<IWin32Window>> Job(string word, Action<IWin32Window> run)

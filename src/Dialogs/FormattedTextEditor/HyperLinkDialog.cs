@@ -46,6 +46,7 @@ namespace Infragistics.Win.SupportDialogs.FormattedTextEditor
 		private bool needsToPack;
 		private bool urlChanged;
 		private bool tooltipChanged;
+		private bool displayTextChanged;
 		private bool displayTextHidden;
 
 		#endregion // Members
@@ -522,6 +523,7 @@ namespace Infragistics.Win.SupportDialogs.FormattedTextEditor
 
 			this.urlChanged = false;
 			this.tooltipChanged = false;
+			this.displayTextChanged = false;
 
 			this.Pack( );
 		}
@@ -544,7 +546,7 @@ namespace Infragistics.Win.SupportDialogs.FormattedTextEditor
 			get
 			{
 				Hashtable settings = new Hashtable( );
-				settings[ "modified" ] = this.urlChanged || this.tooltipChanged || this.hasDisplayTextBeenChangedByUser;
+				settings[ "modified" ] = this.urlChanged || this.tooltipChanged || this.displayTextChanged;
 
 				settings[ "anchor_tag" ] = this.GetHyperlink( ! this.displayTextHidden );
 
@@ -644,7 +646,10 @@ namespace Infragistics.Win.SupportDialogs.FormattedTextEditor
 			Infragistics.Win.UltraWinEditors.UltraTextEditor textEditor = sender as Infragistics.Win.UltraWinEditors.UltraTextEditor;
 
 			if ( textEditor == this.txtDisplayText && textEditor.ContainsFocus )
+			{
 				this.hasDisplayTextBeenChangedByUser = true;
+				this.displayTextChanged = true;
+			}
 
 			if ( textEditor == this.txtURL )
 			{

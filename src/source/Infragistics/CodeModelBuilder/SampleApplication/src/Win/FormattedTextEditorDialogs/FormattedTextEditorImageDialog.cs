@@ -744,25 +744,25 @@ namespace Infragistics.Win.SupportDialogs.FormattedTextEditor
 			if(imgURL != null && imgURL.Length > 0)
 				img = Infragistics.Win.FormattedLinkLabel.ParsedFormattedTextValue.ImageFromURI(this.ResolveURL(imgURL), out System.Exception exception);
 
+			this.lastImgURL = null;
+			if(this.lastImg != null)
+			{
+				if(this.needToDisposeLastImage)
+					this.lastImg.Dispose();
+
+				this.lastImg = null;
+			}
+
 			if(img != null)
 			{
-				this.lastImgURL = null;
-				if(this.lastImg != null)
-				{
-					if(this.needToDisposeLastImage)
-						this.lastImg.Dispose();
-
-					this.lastImg = null;
-				}
-
 				this.lastImg = img;
 				this.lastImgURL = imgURL;
 				this.needToDisposeLastImage = true;
 
 				this.uneWidth.Value = img.Size.Width;
 				this.uneHeight.Value = img.Size.Height;
-				this.UpdatePreview();
 			}
+			this.UpdatePreview();
 		}
 
 		private void UpdatePreview()
@@ -772,11 +772,11 @@ namespace Infragistics.Win.SupportDialogs.FormattedTextEditor
 		}
 		private string EscapeXMLValue(string val)
 		{
-			return val;
+			return Infragistics.Win.FormattedLinkLabel.ParsedFormattedTextValue.EscapeXML(val);
 		}
 		private string EscapeURL(string url)
 		{
-			return url;
+			return Infragistics.Win.FormattedLinkLabel.ParsedFormattedTextValue.EscapeXML(url);
 		}
 		private string CreateImgTag()
 		{
