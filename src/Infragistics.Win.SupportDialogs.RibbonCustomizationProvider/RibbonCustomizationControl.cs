@@ -59,13 +59,14 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
         /// </summary>
         /// <param name="manager"></param>
         public RibbonCustomizationControl(UltraToolbarsManager manager)
-            : base(manager)
+            : base()
         {
             try { this.license = System.ComponentModel.LicenseManager.Validate(typeof(RibbonCustomizationControl), this) as Infragistics.Shared.UltraLicense; }
             catch (System.IO.FileNotFoundException) { }
             this.InitializeComponent();
 
             this.InitializeStrings();
+            this.ToolbarsManager = manager;
         }
         #endregion //Constructor
 
@@ -890,8 +891,8 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
                         moveToTool.InstanceProps.Visible = Utilities.ConvertBoolToDefaultableBoolean(moveToTool.Tools.Count > 0 && foundAllowableItems);
 
                         RibbonTabNode tabNode = Utilities.FindNodeOfType(node, RibbonItemTreeNodeType.RibbonTabNode) as RibbonTabNode;
-                        tools["NewGroup"].InstanceProps.Visible = Utilities.ConvertBoolToDefaultableBoolean(tabNode.IsAllowed(StockItemModificationOption.AllowTabAddGroups));
-                        tools["ResetTab"].InstanceProps.Visible = Utilities.ConvertBoolToDefaultableBoolean(tabNode.IsStockItem);
+                        tools["NewGroup"].InstanceProps.Visible = Utilities.ConvertBoolToDefaultableBoolean(tabNode != null && tabNode.IsAllowed(StockItemModificationOption.AllowTabAddGroups));
+                        tools["ResetTab"].InstanceProps.Visible = Utilities.ConvertBoolToDefaultableBoolean(tabNode != null && tabNode.IsStockItem);
                         tools["ResetRibbon"].InstanceProps.IsFirstInGroup = tools["ResetTab"].InstanceProps.Visible == DefaultableBoolean.False;
                         tools["NewTab"].InstanceProps.Visible = DefaultableBoolean.True;
                         break;

@@ -63,12 +63,13 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
 		/// </summary>
 		/// <param name="manager">Toolbars manager.</param>
 		public QATCustomizationControl( UltraToolbarsManager manager )
-			: base(manager)
+			: base()
 		{
 			try { this.license = System.ComponentModel.LicenseManager.Validate(typeof(QATCustomizationControl), this) as Infragistics.Shared.UltraLicense; }
 			catch (System.IO.FileNotFoundException) { }
 			this.InitializeComponent();
 			this.InitializeStrings();
+			this.ToolbarsManager = manager;
 		}
 		#endregion // Constructor
 

@@ -1339,6 +1339,7 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
             }
 
             this.defaultToolbarsManager = this.CreateRestoredToolbarsManager(manager);
+            this.isDefaultToolbarsManagerForCustom = false;
         }
 
         #endregion CreateDefaultToolbarsManager
@@ -1592,7 +1593,8 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
         /// </summary>
         private void PopulateChooseCommandsCombo(UltraToolbarsManager defaultManager)
         {
-            int selectedIndex = this.cboAvailableItems.Items.Count > 0 ? this.cboAvailableItems.SelectedIndex : 0;
+            object selectedType = this.cboAvailableItems.SelectedItem != null ? this.cboAvailableItems.SelectedItem.DataValue : null;
+            int selectedIndex = 0;
 
             this.cboAvailableItems.Items.Clear();
 
@@ -1672,6 +1674,9 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
                     default:
                         continue;
                 }
+
+                if (itemsType.Equals(selectedType))
+                    selectedIndex = this.cboAvailableItems.Items.Count;
 
                 this.cboAvailableItems.Items.Add(new ValueListItem(itemsType, displayText));
             }

@@ -109,11 +109,13 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
 			{
 				case RibbonItemAction.Show:
 					this.Group.Visible = true;
-					this.UIElement.DirtyChildElements();
+					if ( this.UIElement != null )
+						this.UIElement.DirtyChildElements();
 					break;
 				case RibbonItemAction.Hide:
 					this.Group.Visible = false;
-					this.UIElement.DirtyChildElements();
+					if ( this.UIElement != null )
+						this.UIElement.DirtyChildElements();
 					break;
 				case RibbonItemAction.Remove:
 					RibbonGroupCollection groups = Group.ParentCollection;

@@ -116,11 +116,13 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
 			{
 				case RibbonItemAction.Show:
 					this.Tab.Visible = true;
-					this.UIElement.DirtyChildElements();
+					if ( this.UIElement != null )
+						this.UIElement.DirtyChildElements();
 					break;
 				case RibbonItemAction.Hide:
 					this.Tab.Visible = false;
-					this.UIElement.DirtyChildElements();
+					if ( this.UIElement != null )
+						this.UIElement.DirtyChildElements();
 					break;
 				case RibbonItemAction.Remove:
 					RibbonTabCollection tabs = this.Tab.ParentCollection;

@@ -214,11 +214,13 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
             {
                 case RibbonItemAction.Show:
                     this.Tool.RibbonCustomizedVisibility = DefaultableBoolean.True;
-                    this.UIElement.DirtyChildElements();
+                    if (this.UIElement != null)
+                        this.UIElement.DirtyChildElements();
                     break;
                 case RibbonItemAction.Hide:
                     this.Tool.RibbonCustomizedVisibility = DefaultableBoolean.False;
-                    this.UIElement.DirtyChildElements();
+                    if (this.UIElement != null)
+                        this.UIElement.DirtyChildElements();
                     break;
                 case RibbonItemAction.Remove:
                     ToolsCollectionBase defaultToolCollection = this.Tool.ParentCollection;
