@@ -27,13 +27,23 @@ namespace Infragistics.Win.SupportDialogs.Tests
 			this.manager = CreateManager();
 		}
 
+		internal UltraRibbonCustomizationProvider Provider
+		{
+			get { return this.provider; }
+		}
+
+		internal UltraToolbarsManager Manager
+		{
+			get { return this.manager; }
+		}
+
 		public void Dispose()
 		{
 			this.manager.Dispose();
 			this.provider.Dispose();
 		}
 
-		/// <summary>Two tabs (Home: File, Clipboard; a contextual Design: Layout) and five tools.</summary>
+		/// <summary>Two tabs (Home: File, Clipboard; a contextual Design: Layout), five tools, Save on the QAT.</summary>
 		internal static UltraToolbarsManager CreateManager()
 		{
 			UltraToolbarsManager manager = new UltraToolbarsManager();
@@ -53,6 +63,7 @@ namespace Infragistics.Win.SupportDialogs.Tests
 			ContextualTabGroup chartTools = new ContextualTabGroup("ChartTools", "Chart Tools");
 			manager.Ribbon.ContextualTabGroups.Add(chartTools);
 			chartTools.Tabs.Add(design);
+			manager.Ribbon.QuickAccessToolbar.Tools.AddTool("Save");
 			manager.EndInit();
 			return manager;
 		}
