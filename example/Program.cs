@@ -15,6 +15,8 @@ namespace Example
 			Job("hyperlink", FormattedText.HyperLink),
 			Job("font", FormattedText.Font),
 			Job("image", FormattedText.Image),
+			Job("ribbon", RibbonJob.Ribbon),
+			Job("qat", RibbonJob.Qat),
 		};
 
 		private static KeyValuePair<string, Action<IWin32Window>> Job(string word, Action<IWin32Window> run)
