@@ -58,7 +58,7 @@ namespace Infragistics.Win.SupportDialogs.FilterUIProvider
 
 					this.appearanceHolder.Appearance = value;
 
-					this.NotifyPropChange(PropertyIds.MenuAppearance);
+					this.NotifyPropChange(PropertyIds.TreeAppearance);
 				}
 			}
 		}
@@ -90,7 +90,7 @@ namespace Infragistics.Win.SupportDialogs.FilterUIProvider
 			if (this.HasAppearance)
 			{
 				this.appearanceHolder.Reset();
-				this.NotifyPropChange(PropertyIds.MenuAppearance);
+				this.NotifyPropChange(PropertyIds.TreeAppearance);
 			}
 		}
 		#endregion Appearance

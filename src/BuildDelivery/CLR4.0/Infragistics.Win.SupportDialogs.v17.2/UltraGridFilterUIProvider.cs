@@ -1673,7 +1673,7 @@ namespace Infragistics.Win.SupportDialogs.FilterUIProvider
 							if ( checkAll )
 								treeNode.CheckedState = CheckState.Checked;
 							else if ( this.ExistingEqualsFilterConditionValues.Count > 0 &&
-								this.ExistingEqualsFilterConditionValues.ContainsKey( valueItem.DataValue ) )
+								this.ExistingEqualsFilterConditionValues.ContainsKey( valueItem.DataValue ?? NullDictionaryKey ) )
 								nodesToCheck.Add( treeNode );
 						}
 					}
@@ -3651,7 +3651,7 @@ namespace Infragistics.Win.SupportDialogs.FilterUIProvider
 				// Changes are not applied if the escape key closed the popup
 				// or if the OK/Cancel buttons were shown.
 				//
-				if ( ! this.processedEscapeKey && ! this.provider.lastShowOkCancel )
+				if ( ! this.processedEscapeKey && ! this.provider.lastShowOkCancel && this.provider.currentListHasTree )
 					this.provider.ApplyTreeSelection( );
 
 				if ( null != this.provider.filterCellEditor  )
@@ -4010,7 +4010,7 @@ namespace Infragistics.Win.SupportDialogs.FilterUIProvider
 
 							tool = (ToolBase)this.ParentCollection[ i ];
 
-							while ( !tool.EnabledResolved && i >= 0 ) 
+							while ( !tool.EnabledResolved && i > 0 ) 
 							{
 								tool = (ToolBase)this.ParentCollection[--i];
 							}
@@ -4360,7 +4360,7 @@ namespace Infragistics.Win.SupportDialogs.FilterUIProvider
 		protected override void OnPreviewKeyDown( System.Windows.Forms.PreviewKeyDownEventArgs e )
 		{
 			// Indicate that Tab is an input key so that OnKeyDown is raised for it.
-			if ( 0 != ( e.KeyCode & System.Windows.Forms.Keys.Tab ) )
+			if ( e.KeyCode == System.Windows.Forms.Keys.Tab )
 			{
 				e.IsInputKey = true;
 			}
@@ -4384,7 +4384,7 @@ namespace Infragistics.Win.SupportDialogs.FilterUIProvider
 				// if the user presses tab + shift, or the up arrow when the first node is active, 
 				// allow the toolbars manager to navigate to the previous tool
 				//
-				if ( ( ( e.KeyCode & System.Windows.Forms.Keys.Tab ) == System.Windows.Forms.Keys.Tab && e.Shift )
+				if ( ( e.KeyCode == System.Windows.Forms.Keys.Tab && e.Shift )
 					|| ( e.KeyCode == System.Windows.Forms.Keys.Up && this.ActiveNode.Index == 0 ) )
 				{
 					if ( this.ControlContainer != null )
@@ -4432,7 +4432,7 @@ namespace Infragistics.Win.SupportDialogs.FilterUIProvider
 				// if the user presses tab, or down arrow when the last node is active,
 				// allow the toolbars manager to navigate to the next tool
 				//
-				else if( ( ( e.KeyCode & System.Windows.Forms.Keys.Tab ) == System.Windows.Forms.Keys.Tab && !e.Shift  )
+				else if( ( e.KeyCode == System.Windows.Forms.Keys.Tab && !e.Shift  )
 					|| ( e.KeyCode == System.Windows.Forms.Keys.Down && this.ActiveNode.Index == this.Nodes.Count - 1 ) )
 				{
 					if ( this.ControlContainer != null )
