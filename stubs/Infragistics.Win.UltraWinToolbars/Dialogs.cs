@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinToolbars
 {
-	/// <summary>The element of a menu item (nothing is drawn).</summary>
+	/// <summary>The element of a menu item (only its children's text is drawn).</summary>
 	public class PopupMenuItemUIElement : UIElement
 	{
 		private readonly object menuItemContext;
@@ -23,6 +23,16 @@ namespace Infragistics.Win.UltraWinToolbars
 
 		protected virtual void PositionTextAreaElements(Rectangle rectText, Rectangle rectFull, UIElementsCollection oldElements)
 		{
+		}
+
+		// The children are rebuilt by PositionTextAreaElements over the whole item, reusing the old ones it picks.
+		protected override void PositionChildElements()
+		{
+			UIElementsCollection oldElements = new UIElementsCollection(this);
+			foreach (UIElement child in this.ChildElements)
+				oldElements.Add(child);
+			this.ChildElements.Clear();
+			this.PositionTextAreaElements(this.Rect, this.Rect, oldElements);
 		}
 	}
 

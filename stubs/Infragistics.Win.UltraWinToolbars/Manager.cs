@@ -447,12 +447,16 @@ namespace Infragistics.Win.UltraWinToolbars
 			this.CloseOne(this.openPopups[this.openPopups.Count - 1]);
 		}
 
-		internal bool OpenPopup(PopupMenuTool tool, Control sourceControl)
+		/// <summary>Opens a popup; a submenu (with its open <paramref name="parent"/>) closes only the popups opened after the parent.</summary>
+		internal bool OpenPopup(PopupMenuTool tool, Control sourceControl, PopupMenuTool parent = null)
 		{
 			if (tool.IsOpen)
 				return true;
 
-			this.CloseAllPopups();
+			if (parent != null && parent.IsOpen)
+				this.ClosePopupsAfter(parent);
+			else
+				this.CloseAllPopups();
 
 			BeforeToolDropdownEventArgs e = new BeforeToolDropdownEventArgs(tool, sourceControl);
 			this.OnBeforeToolDropdown(e);
@@ -478,10 +482,15 @@ namespace Infragistics.Win.UltraWinToolbars
 				return;
 			}
 
+			this.ClosePopupsAfter(tool);
+			this.CloseOne(tool);
+		}
+
+		private void ClosePopupsAfter(PopupMenuTool tool)
+		{
+			int index = this.openPopups.IndexOf(tool);
 			for (int i = this.openPopups.Count - 1; i > index; i--)
 				this.CloseOne(this.openPopups[i]);
-
-			this.CloseOne(tool);
 		}
 
 		internal void CloseAllPopups()
@@ -494,6 +503,7 @@ namespace Infragistics.Win.UltraWinToolbars
 		{
 			this.openPopups.Remove(tool);
 			tool.SetOpen(false);
+			PopupMenuWindow.Close(tool);
 
 			if (this.openPopups.Count == 0)
 				this.SetActiveTool(null);
@@ -748,7 +758,10 @@ namespace Infragistics.Win.UltraWinToolbars
 			if (disposing)
 			{
 				foreach (PopupMenuTool tool in this.openPopups)
+				{
 					tool.SetOpen(false);
+					PopupMenuWindow.Close(tool);
+				}
 				this.openPopups.Clear();
 
 				foreach (Control control in new List<Control>(this.contextMenus.Keys))

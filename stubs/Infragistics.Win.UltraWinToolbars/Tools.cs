@@ -285,9 +285,10 @@ namespace Infragistics.Win.UltraWinToolbars
 			get { return this.SharedProps.Control; }
 		}
 
+		/// <summary>The element a shown popup window made for this tool, or null.</summary>
 		public UIElement UIElement
 		{
-			get { return null; }
+			get { return PopupMenuWindow.GetElement(this); }
 		}
 
 		public bool IsPopularCommand
@@ -488,6 +489,17 @@ namespace Infragistics.Win.UltraWinToolbars
 		protected virtual UIElement GetMenuUIElement(ToolBase tool, UIElement parentElement, object menuItemContext)
 		{
 			return null;
+		}
+
+		internal UIElement CreateMenuUIElement(UIElement parentElement, Size size)
+		{
+			UIElement element = this.GetMenuUIElement(this, parentElement, null);
+			if (element != null)
+			{
+				this.AdjustMenuItemSize(ref size);
+				element.Rect = new Rectangle(Point.Empty, size);
+			}
+			return element;
 		}
 
 		protected virtual Type GetMenuUIElementType()
@@ -810,9 +822,12 @@ namespace Infragistics.Win.UltraWinToolbars
 			this.ShowPopup(sourceControl);
 		}
 
+		/// <summary>A drop-down: besides the state, a plain window shows the menu at <paramref name="location"/>.</summary>
 		public void ShowPopup(Point location, Rectangle exclusionRect, DropDownPosition dropDownPosition, Control owner, bool ignoreMouseUp, Control sourceControl)
 		{
 			this.ShowPopup(sourceControl ?? owner);
+			if (this.isOpen)
+				PopupMenuWindow.Open(this, location, owner);
 		}
 
 		private void ShowPopup(Control sourceControl)
