@@ -1,16 +1,17 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.SupportDialogs.FilterUIProvider;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using Xunit;
 
 namespace Infragistics.Win.SupportDialogs.Tests
 {
+	/// <summary>The grid filter drop-down, behind the licence check: the test does the grid's part.</summary>
 	public class FilterTests : IDisposable
 	{
 		public class Item
@@ -27,63 +28,197 @@ namespace Infragistics.Win.SupportDialogs.Tests
 		{
 			Licensing.BeginBehindCheck();
 			this.provider = new UltraGridFilterUIProvider();
-			BindingList<Item> items = new BindingList<Item>
+			this.grid.SetDataBinding(new BindingSource(new BindingList<Item>
 			{
 				new Item { Name = "Apple", Amount = 3, Date = new DateTime(2023, 1, 5) },
 				new Item { Name = "Pear", Amount = 7, Date = new DateTime(2023, 1, 20) },
 				new Item { Name = "Plum", Amount = 3, Date = new DateTime(2024, 6, 1) },
 				new Item { Name = "", Amount = 9, Date = DateTime.Today },
-			};
-			this.grid.SetDataBinding(new BindingSource(items, null), null);
+			}, null), null);
 		}
 
 		public void Dispose()
 		{
-			this.provider.Close(false);
 			this.provider.Dispose();
 			this.grid.Dispose();
 		}
 
-		// The grid's part: the column's live filter and a value list of (All), (Blanks) and the distinct values.
+		// The grid's part: the column's live filter, a value list of (All), (Blanks) and the distinct values, Show.
 		private ColumnFilter Show(string key)
 		{
 			UltraGridColumn column = this.grid.DisplayLayout.Bands[0].Columns[key];
-			ColumnFilter filter = column.Band.ColumnFilters[column];
 			ValueList values = new ValueList();
 			values.ValueListItems.Add(new FilterValueListItem(null, UltraWinGrid.Resources.GetString("RowFilterDropDownAllItem")));
 			values.ValueListItems.Add(new FilterValueListItem(null, UltraWinGrid.Resources.GetString("RowFilterDropDownBlanksItem")));
 			foreach (object value in this.grid.Rows.Select(r => r.Cells[key].Value).Where(v => !"".Equals(v)).Distinct())
 				values.ValueListItems.Add(value, Convert.ToString(value));
-			this.provider.Show(filter, this.grid.Rows, new Rectangle(10, 10, 16, 16), values);
-			return filter;
+			this.provider.Show(column.Band.ColumnFilters[column], this.grid.Rows, new Rectangle(10, 10, 16, 16), values);
+			Assert.True(this.provider.IsShown);
+			return column.Band.ColumnFilters[column];
 		}
 
-		private UltraTree Tree
+		private PopupMenuTool Menu
 		{
-			get { return Ui.Field<UltraTree>(this.provider, "tree"); }
+			get { return Ui.Field<PopupMenuTool>(this.provider, "mainPopupTool"); }
 		}
 
-		private string[] VisibleNames
+		private TreeNodesCollection Nodes
+		{
+			get { return Ui.Field<UltraTree>(this.provider, "tree").Nodes; }
+		}
+
+		private string[] Visible
 		{
 			get { return this.grid.Rows.Where(r => !r.IsFilteredOut).Select(r => (string)r.Cells["Name"].Value).ToArray(); }
 		}
 
+		// A click on the OK or Cancel button of the menu's button area.
+		private void Press(ActionButtonType type)
+		{
+			UIElement button = this.Menu.Tools["OkCancel"].UIElement.GetDescendant(typeof(ActionButtonUIElement), type);
+			MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, button.Rect.X + 2, button.Rect.Y + 2, 0);
+			Ui.Call(button.Control, "OnMouseDown", e);
+			Ui.Call(button.Control, "OnMouseUp", e);
+		}
+
 		[Fact]
-		public void TwoTickedValuesAndOkFilterTheGridToTheirRows()
+		public void TwoTickedValuesAndOkGiveOredEqualsConditionsAndFilterTheRows()
 		{
 			ColumnFilter filter = this.Show("Name");
-			Assert.True(this.provider.IsShown);
-			UltraTree tree = this.Tree;
-			Assert.Equal(new[] { "(All)", "(Blanks)", "Apple", "Pear", "Plum" }, tree.Nodes.Cast<UltraTreeNode>().Select(n => n.Text));
-			tree.Nodes[0].CheckedState = CheckState.Unchecked;
-			tree.Nodes[2].CheckedState = CheckState.Checked;
-			tree.Nodes[4].CheckedState = CheckState.Checked;
-			this.provider.Close(true);
+			Assert.Equal(new[] { "(All)", "(Blanks)", "Apple", "Pear", "Plum" }, this.Nodes.Cast<UltraTreeNode>().Select(n => n.Text));
+			Assert.True(this.Nodes.Cast<UltraTreeNode>().All(n => n.CheckedState == CheckState.Checked));
+			this.Nodes[0].CheckedState = CheckState.Unchecked;
+			this.Nodes[2].CheckedState = CheckState.Checked;
+			this.Nodes[4].CheckedState = CheckState.Checked;
+			Assert.Equal(CheckState.Indeterminate, this.Nodes[0].CheckedState);
+			this.Press(ActionButtonType.Ok);
+
 			Assert.False(this.provider.IsShown);
 			Assert.Equal(FilterLogicalOperator.Or, filter.LogicalOperator);
 			Assert.Equal(new object[] { "Apple", "Plum" }, filter.FilterConditions.Select(c => c.CompareValue));
 			Assert.All(filter.FilterConditions, c => Assert.Equal(FilterComparisionOperator.Equals, c.ComparisionOperator));
-			Assert.Equal(new[] { "Apple", "Plum" }, this.VisibleNames);
+			Assert.Equal(new[] { "Apple", "Plum" }, this.Visible);
+		}
+
+		[Fact]
+		public void TheTreeShowsTheFilterAndAllClearsItCancelKeepsIt()
+		{
+			ColumnFilter filter = this.Show("Name");
+			filter.FilterConditions.Add(FilterComparisionOperator.Equals, "Pear");
+			this.Press(ActionButtonType.Cancel);
+			Assert.Equal(new[] { "Pear" }, this.Visible);
+
+			this.Show("Name");
+			Assert.Equal(new[] { CheckState.Indeterminate, CheckState.Unchecked, CheckState.Unchecked, CheckState.Checked, CheckState.Unchecked },
+				this.Nodes.Cast<UltraTreeNode>().Select(n => n.CheckedState).ToArray());
+			this.Nodes[0].CheckedState = CheckState.Checked;
+			Assert.True(this.Nodes.Cast<UltraTreeNode>().All(n => n.CheckedState == CheckState.Checked));
+			this.Press(ActionButtonType.Ok);
+			Assert.Empty(filter.FilterConditions);
+			Assert.Equal(4, this.Visible.Length);
+		}
+
+		[Fact]
+		public void ClearFilterEmptiesTheFilterAndIsDisabledWithoutOne()
+		{
+			this.Show("Amount");
+			Assert.False(this.Menu.Tools["Clear Filter"].EnabledResolved);
+			this.Press(ActionButtonType.Cancel);
+			ColumnFilter filter = this.grid.DisplayLayout.Bands[0].ColumnFilters[this.grid.DisplayLayout.Bands[0].Columns["Amount"]];
+			filter.FilterConditions.Add(FilterComparisionOperator.GreaterThan, 5);
+			Assert.Equal(2, this.Visible.Length);
+
+			this.Show("Amount");
+			this.Menu.Tools["Clear Filter"].PerformClick();
+			Assert.False(this.provider.IsShown);
+			Assert.Empty(filter.FilterConditions);
+			Assert.Equal(4, this.Visible.Length);
+		}
+
+		[Fact]
+		public void TheSubmenuFollowsTheDataTypeAndASpecialOperandAppliesOneCondition()
+		{
+			this.Show("Name");
+			Assert.Contains("Begins With", ((PopupMenuTool)this.Menu.Tools["Text Filters"]).Tools.Cast<ToolBase>().Select(t => t.Key));
+			this.provider.Close(false);
+			this.Show("Amount");
+			Assert.Contains("Greater Than", ((PopupMenuTool)this.Menu.Tools["Number Filters"]).Tools.Cast<ToolBase>().Select(t => t.Key));
+			this.provider.Close(false);
+
+			ColumnFilter filter = this.Show("Date");
+			PopupMenuTool dates = (PopupMenuTool)this.Menu.Tools["Date Filters"];
+			Assert.Contains("January", ((PopupMenuTool)dates.Tools["All Dates in the Period"]).Tools.Cast<ToolBase>().Select(t => t.Key));
+			dates.Tools["Today"].PerformClick();
+			Assert.Same(SpecialFilterOperands.Today, filter.FilterConditions.Single().CompareValue);
+			Assert.Equal(new[] { "" }, this.Visible);
+		}
+
+		[Fact]
+		public void AComparisonItemOpensTheGridsCustomFilterDialog()
+		{
+			ColumnFilter filter = this.Show("Name");
+			ToolBase beginsWith = ((PopupMenuTool)this.Menu.Tools["Text Filters"]).Tools["Begins With"];
+			Ui.WhenShown<Form, bool>(() => { beginsWith.PerformClick(); return true; }, form =>
+			{
+				form.Controls.OfType<TextBox>().First().Text = "P";
+				((Button)form.AcceptButton).PerformClick();
+			});
+			Assert.Equal(FilterComparisionOperator.StartsWith, filter.FilterConditions.Single().ComparisionOperator);
+			Assert.Equal(new[] { "Pear", "Plum" }, this.Visible);
+		}
+
+		[Fact]
+		public void DatesFormAYearMonthDayTreeAndTickedDaysFilterByDay()
+		{
+			ColumnFilter filter = this.Show("Date");
+			UltraTreeNode year = this.Nodes["2023"];
+			Assert.Equal(new[] { "January" }, year.Nodes.Cast<UltraTreeNode>().Select(n => n.Text));
+			Assert.Equal(new[] { "5", "20" }, year.Nodes[0].Nodes.Cast<UltraTreeNode>().Select(n => n.Text));
+			this.Nodes[0].CheckedState = CheckState.Unchecked;
+			year.Nodes[0].Nodes[1].CheckedState = CheckState.Checked;
+			this.Nodes["2024"].CheckedState = CheckState.Checked;
+			Assert.Equal(CheckState.Indeterminate, year.CheckedState);
+			this.Press(ActionButtonType.Ok);
+
+			Assert.Equal(new[] { "2023-1-20", "2024" }, filter.FilterConditions.Select(c => c.CompareValue.ToString()));
+			Assert.Equal(new[] { "Pear", "Plum" }, this.Visible);
+		}
+
+		[Fact]
+		public void BeforeMenuPopulateHandledReplacesTheMenuAndButtonToolClickTakesTheClick()
+		{
+			int afterPopulate = 0;
+			this.provider.AfterMenuPopulate += (s, e) => afterPopulate++;
+			this.provider.ButtonSettings.ShowOkCancel = false;
+			ColumnFilter filter = this.Show("Name");
+			Assert.Equal(1, afterPopulate);
+			Assert.False(this.Menu.Tools.Exists("OkCancel"));
+			this.Nodes[0].CheckedState = CheckState.Unchecked;
+			this.Nodes[2].CheckedState = CheckState.Checked;
+			Ui.Field<UltraToolbarsManager>(this.provider, "toolbarsManager").PerformEscapeKey();
+			Assert.Empty(filter.FilterConditions);
+
+			FilterButtonTool mine = new FilterButtonTool("Mine", "Mine");
+			FilterButtonTool clicked = null;
+			this.provider.BeforeMenuPopulate += (s, e) => { e.MenuItems.Add(mine); e.Handled = true; };
+			this.provider.ButtonToolClick += (s, e) => { clicked = e.Tool; e.Handled = true; };
+			this.Show("Name");
+			Assert.Equal(new[] { "Mine" }, this.Menu.Tools.Cast<ToolBase>().Select(t => t.CaptionResolved));
+			this.Menu.Tools[0].PerformClick();
+			Assert.Same(mine, clicked);
+			Assert.Equal(1, afterPopulate);
+			Assert.Empty(filter.FilterConditions);
+		}
+
+		[Fact]
+		public void SettingsReachTheTreeAndUndefinedValuesThrow()
+		{
+			this.Show("Name");
+			Appearance appearance = new Appearance();
+			this.provider.TreeSettings.Appearance = appearance;
+			Assert.Same(appearance, Ui.Field<UltraTree>(this.provider, "tree").Appearance);
+			Assert.Throws<InvalidEnumArgumentException>(() => this.provider.ViewStyle = (FilterUIProviderViewStyle)99);
+			Assert.Throws<InvalidEnumArgumentException>(() => this.provider.TreeSettings.DateHierarchyLevel = (DateHierarchyLevel)99);
 		}
 	}
 }
