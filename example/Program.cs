@@ -17,6 +17,7 @@ namespace Example
 			Job("image", FormattedText.Image),
 			Job("ribbon", RibbonJob.Ribbon),
 			Job("qat", RibbonJob.Qat),
+			Job("filter", Filter.Run),
 		};
 
 		private static KeyValuePair<string, Action<IWin32Window>> Job(string word, Action<IWin32Window> run)
