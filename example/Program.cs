@@ -13,6 +13,7 @@ namespace Example
 		private static readonly KeyValuePair<string, Action<IWin32Window>>[] Jobs =
 		{
 			Job("hyperlink", FormattedText.HyperLink),
+			Job("condition", Condition.Run),
 		};
 
 		private static KeyValuePair<string, Action<IWin32Window>> Job(string word, Action<IWin32Window> run)

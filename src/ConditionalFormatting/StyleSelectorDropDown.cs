@@ -524,7 +524,7 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
 
 			try
 			{
-				if( this.selectedStyle != styleValue )
+				if( !object.Equals( this.selectedStyle, styleValue ) )
 				{
 					this.selectedStyle = styleValue;
 
@@ -781,7 +781,11 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
 			if( !label.Enabled )
 				return;
 
-			this.SelectedStyle = label.Appearance;
+			DefaultStyle defaultStyle;
+			if( this.styleAppearancesManager.IsDefaultStyle(label.Appearance, out defaultStyle) )
+				this.SelectedStyle = defaultStyle;
+			else
+				this.SelectedStyle = label.Appearance;
 		}
 		#endregion // lblRecent_Click
 	

@@ -202,13 +202,33 @@ namespace Infragistics.Win.Misc
 			return new Size(Math.Max(text.Width + 16, this.MinimumSize.Width), Math.Max(text.Height + 10, this.MinimumSize.Height));
 		}
 
+		// Draws the text, with the appearance's back colour, fore colour and image when they are set.
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
+			Rectangle bounds = this.ClientRectangle;
+			AppearanceBase appearance = this.appearance;
+			if (appearance != null && appearance.HasPropertyBeenSet(AppearancePropFlags.BackColor))
+			{
+				using (SolidBrush brush = new SolidBrush(appearance.BackColor))
+					e.Graphics.FillRectangle(brush, bounds);
+			}
+			Image image = appearance != null ? appearance.Image as Image : null;
+			if (image != null)
+			{
+				int x = string.IsNullOrEmpty(this.Text) ? (bounds.Width - image.Width) / 2 : 4;
+				Rectangle imageBounds = new Rectangle(x, (bounds.Height - image.Height) / 2, image.Width, image.Height);
+				if (this.Enabled)
+					e.Graphics.DrawImage(image, imageBounds);
+				else
+					ControlPaint.DrawImageDisabled(e.Graphics, image, imageBounds.X, imageBounds.Y, this.BackColor);
+				bounds = Rectangle.FromLTRB(imageBounds.Right, bounds.Top, bounds.Right, bounds.Bottom);
+			}
+			Color foreColor = appearance != null && appearance.HasPropertyBeenSet(AppearancePropFlags.ForeColor) ? appearance.ForeColor : this.ForeColor;
 			TextFormatFlags flags = TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter;
 			if (this.wrapText)
 				flags |= TextFormatFlags.WordBreak;
-			TextRenderer.DrawText(e.Graphics, this.Text, this.Font, this.ClientRectangle, this.Enabled ? this.ForeColor : SystemColors.GrayText, flags);
+			TextRenderer.DrawText(e.Graphics, this.Text, this.Font, bounds, this.Enabled ? foreColor : SystemColors.GrayText, flags);
 		}
 	}
 
@@ -217,6 +237,7 @@ namespace Infragistics.Win.Misc
 	public class UltraDropDownButton : UltraButton
 	{
 		private object popupItem;
+		private ControlUIElementBase controlElement;
 		private SplitButtonDisplayStyle style;
 		private bool isDroppedDown;
 
@@ -291,6 +312,42 @@ namespace Infragistics.Win.Misc
 				this.DropDown();
 		}
 
+		// The root element holds a SplitButtonUIElement showing the image and text, which the creation filter may rework.
+		protected override ControlUIElementBase ControlUIElement
+		{
+			get
+			{
+				if (this.controlElement == null)
+					this.controlElement = new DropDownButtonUIElement(this);
+				return this.controlElement;
+			}
+		}
+
+		protected override void OnSizeChanged(EventArgs e)
+		{
+			if (this.controlElement != null)
+			{
+				this.controlElement.Rect = this.ClientRectangle;
+				this.controlElement.DirtyChildElements(false);
+			}
+			base.OnSizeChanged(e);
+		}
+
+		private sealed class DropDownButtonUIElement : ControlUIElementBase
+		{
+			internal DropDownButtonUIElement(Control control) : base(control)
+			{
+			}
+
+			protected override void PositionChildElements()
+			{
+				SplitButtonUIElement split = new SplitButtonUIElement(this);
+				split.Rect = this.Rect;
+				this.ChildElements.Clear();
+				this.ChildElements.Add(split);
+			}
+		}
+
 		private bool IsPopupShown()
 		{
 			UltraPopupControlContainer container = this.popupItem as UltraPopupControlContainer;
@@ -323,6 +380,15 @@ namespace Infragistics.Win.Misc
 	{
 		public SplitButtonUIElement(UIElement parent) : base(parent)
 		{
+		}
+
+		protected override void PositionChildElements()
+		{
+			ImageAndTextUIElementEx content = new ImageAndTextUIElementEx(this);
+			content.Rect = this.Rect;
+			content.Text = this.Control != null ? this.Control.Text : null;
+			this.ChildElements.Clear();
+			this.ChildElements.Add(content);
 		}
 	}
 }

@@ -54,6 +54,7 @@ namespace Infragistics.Win.Misc
 				this.host.Owner = ownerForm;
 			this.isDisplayed = true;
 			this.host.Show();
+			this.host.ClientSize = control.Size; // the control may have resized itself as it was shown
 			this.OnOpened(EventArgs.Empty);
 		}
 

@@ -1,7 +1,7 @@
 // Stand-in for a part of the suite's Infragistics.Win.UltraWinEditors namespace, which can't be had here;
 // written only from how this project's code calls it. The check editor is a check box that checks; the option set
 // keeps a checked index over its items and raises ValueChanged when it changes; the picture box keeps its image.
-// Glyphs, appearances and filters are kept but not drawn.
+// Glyphs, appearances and filters are kept but not drawn; the picture box draws an Image it holds.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -405,6 +405,15 @@ namespace Infragistics.Win.UltraWinEditors
 		{
 			get { return this.useAppStyling; }
 			set { this.useAppStyling = value; }
+		}
+
+		// An Image is drawn centred.
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
+			Image picture = this.image as Image;
+			if (picture != null)
+				e.Graphics.DrawImage(picture, (this.Width - picture.Width) / 2, (this.Height - picture.Height) / 2, picture.Width, picture.Height);
 		}
 	}
 

@@ -13,7 +13,7 @@ using Infragistics.Win.UltraWinMaskedEdit;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-	public abstract class UltraGridBase : Infragistics.Win.UltraControlBase
+	public abstract partial class UltraGridBase : Infragistics.Win.UltraControlBase
 	{
 		private readonly UltraGridLayout layout;
 		private RowsCollection rows = new RowsCollection(null, null);
@@ -103,6 +103,7 @@ namespace Infragistics.Win.UltraWinGrid
 			this.activeCell = cell;
 			if (rowChanged && row != null && this.AfterRowActivate != null)
 				this.AfterRowActivate(this, EventArgs.Empty);
+			this.Invalidate();
 		}
 
 		// Edits the active cell with its column's editor (EnterEditMode with a cell element and the cell value); a
@@ -118,7 +119,7 @@ namespace Infragistics.Win.UltraWinGrid
 			Control control = this.EditingControl;
 			if (control != null)
 			{
-				control.SetBounds(0, 0, this.ClientSize.Width, control.Height);
+				control.Bounds = this.GetRowBounds(this.editCell.Row);
 				this.Controls.Add(control);
 				control.Visible = true;
 			}
@@ -582,6 +583,7 @@ namespace Infragistics.Win.UltraWinGrid
 			}
 			else
 				this.Sync();
+			this.Grid.Invalidate();
 		}
 	}
 
@@ -636,6 +638,7 @@ namespace Infragistics.Win.UltraWinGrid
 				this.expanded = value;
 				if (value)
 					this.Grid.OnAfterRowExpanded(this);
+				this.Grid.Invalidate();
 			}
 		}
 

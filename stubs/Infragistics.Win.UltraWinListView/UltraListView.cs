@@ -1,5 +1,6 @@
 // Stand-in for the suite's UltraListView control, which can't be had here; written only from how this project's code calls it.
-// Items, selection (with its Changing/Changed events) and the active item really work; drawing is plain text.
+// Items, selection (with its Changing/Changed events) and the active item really work; drawing is plain text (on the
+// item appearance's back colour).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -225,9 +226,16 @@ namespace Infragistics.Win.UltraWinListView
 			{
 				UltraListViewItem item = this.items[i];
 				Rectangle rect = this.GetItemRect(i);
+				AppearanceBase itemAppearance = item.Appearance;
+				if (itemAppearance.HasPropertyBeenSet(AppearancePropFlags.BackColor))
+				{
+					using (SolidBrush brush = new SolidBrush(itemAppearance.BackColor))
+						e.Graphics.FillRectangle(brush, rect);
+				}
+				Color foreColor = itemAppearance.HasPropertyBeenSet(AppearancePropFlags.ForeColor) ? itemAppearance.ForeColor : this.ForeColor;
 				string text = item.Value as string;
 				if (text != null)
-					TextRenderer.DrawText(e.Graphics, text, this.Font, rect, this.Enabled ? this.ForeColor : SystemColors.GrayText, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+					TextRenderer.DrawText(e.Graphics, text, this.Font, rect, this.Enabled ? foreColor : SystemColors.GrayText, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
 				if (item.IsSelected && (this.Focused || !this.itemSettings.HideSelection))
 					ControlPaint.DrawBorder(e.Graphics, rect, SystemColors.Highlight, ButtonBorderStyle.Solid);
 				if (item.IsActive && this.Focused)

@@ -691,16 +691,19 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
             }
             else
             {
-                this.PopulateOperatorConditionValueEditor(superCondition.CompareValue + string.Empty);
+                // The editor is shared by the rows: start from this row's value, not the previous row's
+                this.isNullOrEmptySelected = false;
+                this.lastComparisonValue = superCondition.CompareValue + string.Empty;
+
+                this.PopulateOperatorConditionValueEditor(this.lastComparisonValue);
 
                 this.cmbConditionOperator.Value = superCondition.ConditionOperator;
 
                 this.isCaseSensitiveCheckEditor.Checked = superCondition.IsCaseSensitive;
 
-                if (this.superCondition.ConditionOperator == ConditionOperator.IsNullOrEmpty)
-                {
-                    this.isCaseSensitiveCheckEditor.Visible = false;
-                }
+                this.isNullOrEmptySelected = this.superCondition.ConditionOperator == ConditionOperator.IsNullOrEmpty;
+                this.isCaseSensitiveCheckEditor.Visible = !this.isNullOrEmptySelected;
+                this.ConditionValueEditor.Enabled = !this.isNullOrEmptySelected;
 
                 this.formulaTextEditor.Text = superCondition.Formula;
 

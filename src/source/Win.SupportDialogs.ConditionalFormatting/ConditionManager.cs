@@ -406,6 +406,7 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
 			{
 				this.colorizedImageColorDictionary[colorizedImageType] = foreColor;
 				this.colorizedImageDictionary[colorizedImageType] = returnImage;
+				returnImage = returnImage.Clone() as Image;
 			}
 
 			return returnImage;
@@ -941,7 +942,7 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
 			UltraGrid grid = this.Grid;
 			RowScrollRegion rsr = grid.ActiveRowScrollRegion;
 			int rowsCount = grid.Rows.Count;
-			int visibleRowsCount = rsr.VisibleRows.Count;
+			int visibleRowsCount = rsr != null ? rsr.VisibleRows.Count : 0;
 			if (rsr != null)
 			{
 				if (up)
@@ -1208,7 +1209,7 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
 
 			UltraGridRow activeRow = this.ActiveRow;
 
-			if (!cancelled && this.lastDropInfo != null)
+			if (!cancelled && this.lastDropInfo != null && this.lastDropInfo.Position >= 0 && activeRow != null)
 			{
 				if (this.lastDropInfo.AddAsFirstChild)
 				{
@@ -1227,7 +1228,7 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
 			this.ControlBeingDragged = null;
 
 			// dirty the row so that the symbols are updated
-			UIElement activeRowElement = activeRow.GetUIElement();
+			UIElement activeRowElement = activeRow == null ? null : activeRow.GetUIElement();
 			if (activeRowElement != null)
 				activeRowElement.DirtyChildElements();
 
@@ -1271,6 +1272,9 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
 
 			UIElement dragSourceElement = this.ActiveRow == null ? null
 				: this.ActiveRow.GetUIElement();
+
+			if (dragSourceElement == null)
+				return;
 
 			dragDropIndicatorManager = new DragDropIndicatorManager(
 				Point.Empty,

@@ -221,6 +221,7 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
             {
                 this.colorizedImageColorDictionary[ colorizedImageType ] = foreColor;
                 this.colorizedImageDictionary[ colorizedImageType ] = colorizedImage;
+                colorizedImage = colorizedImage.Clone() as Image;
             }
 
             return colorizedImage;

@@ -439,7 +439,7 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
 
 				if ( showConditionDetail )
 				{
-					sb.Append( previewConditionString );
+					sb.Append( string.Format( "{0} {1}", complementString, previewConditionString ).Trim( ) );
 				}
 				else
 				{
@@ -911,7 +911,7 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
 
 		private void ultraGrid1_Enter( object sender, EventArgs e )
 		{
-			bool ctlKeyDown = 0x100000 == ( ( int )Control.MouseButtons & 0x100000 );
+			bool ctlKeyDown = Keys.Control == ( Control.ModifierKeys & Keys.Control );
 
 			if ( ctlKeyDown )
 			{
@@ -1129,6 +1129,9 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
 		{
 			get
 			{
+				if ( this.conditionManager == null )
+					return this.conditionValueAppearance;
+
 				return this.conditionManager.ConditionValueAppearance;
 			}
 		}

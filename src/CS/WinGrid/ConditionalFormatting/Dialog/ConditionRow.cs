@@ -1295,7 +1295,7 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
                             {
                                 foreach (SuperCondition condition in this.childConditions)
                                 {
-                                    if (!condition.isValid)
+                                    if (!condition.IsValid)
                                         return false;
                                 }
                             }

@@ -487,7 +487,7 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
         {
             UltraLabel lbl = (UltraLabel)sender;
 
-            this.CustomStyle = lbl.Appearance.Clone() as AppearanceBase;
+            this.CustomStyle = this.styleAppearanceManager.GetRecentAppearances()[this.tableLayoutPanel4.Controls.IndexOf(lbl)].Clone() as AppearanceBase;
             this.pgAppearance.SelectedObject = this.CustomStyle;
         }
 

@@ -21,6 +21,7 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
             base.UseOsThemes = DefaultableBoolean.False;
             base.UseAppStyling = false;
             base.ButtonStyle = UIElementButtonStyle.Borderless;
+            base.CreationFilter = new StyleSelectorUIFilter();
             ResolvedText = Infragistics.Shared.SR.GetString("ConditionalFormatting_StyleSelector_ButtonText");
         }
 
@@ -135,7 +136,9 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
 
         internal void ResetSelectedStyle()
         {
-            selectedStyleAppearanceHolder.Reset();
+            if (selectedStyleAppearanceHolder != null)
+                selectedStyleAppearanceHolder.Reset();
+            base.Appearance = null;
             base.NotifyPropChange(StyleSelectorPropIds.SelectedStyle);
         }
 
