@@ -1,5 +1,6 @@
 // Stand-in for the label, group box and panel of the suite's Infragistics.Win.Misc namespace, which can't be had
-// here; written only from how this project's code calls them. They keep their settings and draw their text only.
+// here; written only from how this project's code calls them. They keep their settings and draw their text only
+// (a label on its appearance's back colour).
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -85,13 +86,21 @@ namespace Infragistics.Win.Misc
 			return new Size(text.Width + this.Padding.Horizontal + 2, text.Height + this.Padding.Vertical + 2);
 		}
 
+		// Draws the text, on the appearance's back colour and in its fore colour when they are set.
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
+			AppearanceBase appearance = this.appearance;
+			if (appearance != null && appearance.HasPropertyBeenSet(AppearancePropFlags.BackColor))
+			{
+				using (SolidBrush brush = new SolidBrush(appearance.BackColor))
+					e.Graphics.FillRectangle(brush, this.ClientRectangle);
+			}
+			Color foreColor = appearance != null && appearance.HasPropertyBeenSet(AppearancePropFlags.ForeColor) ? appearance.ForeColor : this.ForeColor;
 			TextFormatFlags flags = TextFormatFlags.Left | TextFormatFlags.VerticalCenter;
 			if (this.wrapText)
 				flags |= TextFormatFlags.WordBreak;
-			TextRenderer.DrawText(e.Graphics, this.Text, this.Font, this.ClientRectangle, this.Enabled ? this.ForeColor : SystemColors.GrayText, flags);
+			TextRenderer.DrawText(e.Graphics, this.Text, this.Font, this.ClientRectangle, this.Enabled ? foreColor : SystemColors.GrayText, flags);
 		}
 	}
 

@@ -1,7 +1,8 @@
 // Stand-in for a part of the suite's Infragistics.Win.UltraWinEditors namespace, which can't be had here;
 // written only from how this project's code calls it. The check editor is a check box that checks; the option set
 // keeps a checked index over its items and raises ValueChanged when it changes; the picture box keeps its image.
-// Glyphs, appearances and filters are kept but not drawn; the picture box draws an Image it holds.
+// Glyphs, appearances and filters are kept but not drawn (only an appearance image on a text-less check editor, and
+// the picture box's Image).
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -121,6 +122,15 @@ namespace Infragistics.Win.UltraWinEditors
 		{
 			get { return this.cursorFilter; }
 			set { this.cursorFilter = value; }
+		}
+
+		// An Image of the appearance is drawn over a text-less check editor's centre.
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
+			Image image = this.appearance != null ? this.appearance.Image as Image : null;
+			if (image != null && string.IsNullOrEmpty(this.Text))
+				e.Graphics.DrawImage(image, (this.Width - image.Width) / 2, (this.Height - image.Height) / 2, image.Width, image.Height);
 		}
 
 		// Fills the requested properties from the Appearance, then the control's own colours.
