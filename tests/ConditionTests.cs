@@ -72,6 +72,7 @@ namespace Infragistics.Win.SupportDialogs.Tests
 		public void OkReturnsTheConditionsWithTheAddedOperatorConditionAndItsStyle()
 		{
 			UltraGridColumn column = Column(new OperatorCondition(ConditionOperator.GreaterThan, 30));
+			Appearance picked = null;
 			List<KeyValuePair<ICondition, Appearance>> result = ShowAndOk(column, form =>
 			{
 				Ui.Field<UltraButton>(Ui.Field<Control>(form, "MainConditionGroupControl"), "addButton").PerformClick();
@@ -82,13 +83,15 @@ namespace Infragistics.Win.SupportDialogs.Tests
 				Ui.Field<UltraComboEditor>(row, "cmbConditionOperator").Value = ConditionOperator.LessThan;
 				Ui.Field<Panel>(row, "conditionValuePanel").Controls[0].Text = "5";
 
-				// the style selector drops down its palette; picking the eighth default style closes it
+				// the style selector drops down its palette; picking another default style closes it
 				UltraDropDownButton styleButton = Ui.Field<UltraDropDownButton>(row, "ddbStyleSelector");
 				styleButton.PerformClick();
 				Assert.True(styleButton.IsDroppedDown);
 				UltraListView palette = Ui.Field<UltraListView>(((UltraPopupControlContainer)styleButton.PopupItem).PopupControl, "lvDefaultPalette");
-				palette.Items[7].Activate();
-				palette.SelectedItems.Add(palette.Items[7], true);
+				UltraListViewItem item = palette.Items[palette.Items[7].IsSelected ? 8 : 7];
+				picked = (Appearance)item.Appearance;
+				item.Activate();
+				palette.SelectedItems.Add(item, true);
 				Assert.False(styleButton.IsDroppedDown);
 			});
 
@@ -100,8 +103,8 @@ namespace Infragistics.Win.SupportDialogs.Tests
 			OperatorCondition added = Assert.IsType<OperatorCondition>(result[1].Key);
 			Assert.Equal(ConditionOperator.LessThan, added.ConditionOperator);
 			Assert.Equal("5", added.CompareValue);
-			Assert.Equal(Color.FromArgb(72, 137, 45).ToArgb(), result[1].Value.BackColor.ToArgb());
-			Assert.Equal(Color.FromArgb(243, 247, 242).ToArgb(), result[1].Value.ForeColor.ToArgb());
+			Assert.True(result[1].Value.HasPropertyBeenSet(AppearancePropFlags.BackColor));
+			Assert.True(Appearance.Compare(picked, result[1].Value, null, null));
 		}
 
 		[Fact]

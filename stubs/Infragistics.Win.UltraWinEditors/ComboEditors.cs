@@ -1,7 +1,7 @@
 // Stand-in for a part of the suite's Infragistics.Win.UltraWinEditors namespace, which can't be had here;
 // written only from how this project's code calls it. The combo holds a value list and a selection; setting the
 // selection, value or text from code raises ValueChanged and SelectionChanged at once. It draws its text only and
-// drops down a menu of its items.
+// drops down a menu of its items (with their images).
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -162,7 +162,7 @@ namespace Infragistics.Win.UltraWinEditors
 			foreach (ValueListItem item in this.Items)
 			{
 				ValueListItem chosen = item;
-				ToolStripMenuItem menuItem = new ToolStripMenuItem(item.DisplayText);
+				ToolStripMenuItem menuItem = new ToolStripMenuItem(item.DisplayText, item.Appearance.Image as Image);
 				menuItem.Checked = item == this.SelectedItem;
 				menuItem.Click += delegate { this.Change(chosen, null); };
 				menu.Items.Add(menuItem);

@@ -1,8 +1,9 @@
 // Stand-in for a part of the suite's Infragistics.Win.UltraWinGrid namespace, which can't be had here; written only
 // from how this project's code calls it. The grid shows its rows one below the other (child rows of expanded rows
 // under their parent, indented by their band's Indentation): a row's first visible cell is shown by its column's
-// ControlContainerEditor (the rendering control, given the cell's value, is painted there) or as text. The editing
-// control of the row in edit mode is placed over that row; a click on a row edits its cell.
+// ControlContainerEditor (the rendering control, given the cell's value, is painted there), else the row's visible
+// cells are shown as text. The editing control of the row in edit mode is placed over that row; a click on a row
+// edits its cell.
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -86,8 +87,11 @@ namespace Infragistics.Win.UltraWinGrid
 				}
 				else
 				{
-					UltraGridCell cell = GetDisplayCell(row);
-					TextRenderer.DrawText(e.Graphics, cell != null ? cell.Value + string.Empty : string.Empty, this.Font, bounds, this.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+					string text = string.Empty;
+					foreach (UltraGridColumn column in row.Band.Columns)
+						if (!column.Hidden)
+							text += row.Cells.GetCell(column).Value + "   ";
+					TextRenderer.DrawText(e.Graphics, text, this.Font, bounds, this.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
 				}
 				if (row == this.activeRow)
 					ControlPaint.DrawFocusRectangle(e.Graphics, bounds);
