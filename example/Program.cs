@@ -18,6 +18,7 @@ namespace Example
 			Job("ribbon", RibbonJob.Ribbon),
 			Job("qat", RibbonJob.Qat),
 			Job("filter", Filter.Run),
+			Job("condition", Condition.Run),
 		};
 
 		private static KeyValuePair<string, Action<IWin32Window>> Job(string word, Action<IWin32Window> run)
