@@ -13,6 +13,8 @@ namespace Example
 		private static readonly KeyValuePair<string, Action<IWin32Window>>[] Jobs =
 		{
 			Job("hyperlink", FormattedText.HyperLink),
+			Job("checkglyph", Glyphs.CheckGlyph),
+			Job("radioglyph", Glyphs.RadioGlyph),
 		};
 
 		private static KeyValuePair<string, Action<IWin32Window>> Job(string word, Action<IWin32Window> run)

@@ -187,6 +187,11 @@ namespace Infragistics.Win.SupportDialogs.Glyphs
 
 		private void ShowImageEditorDialog()
 		{
+			// A new editor each time, so that it edits the current image at the current glyph size.
+			if (this.customizeDialogImageEditor != null)
+				this.customizeDialogImageEditor.Dispose();
+			this.customizeDialogImageEditor = null;
+
 			this.CustomizeDialogImageEditor.ShowDialog(this);
 
 			if (this.CustomizeDialogImageEditor.IsModified)
@@ -340,7 +345,13 @@ namespace Infragistics.Win.SupportDialogs.Glyphs
 					if (parent == null)
 						return;
 
-					this.LoadImageHelper(parent.GetCurrentGlyphImage(ubs), false);
+					System.Drawing.Image sourceImage = parent.GetCurrentGlyphImage(ubs);
+
+					// Nothing to copy from a state without an image.
+					if (sourceImage == null)
+						return;
+
+					this.LoadImageHelper(sourceImage, false);
 					break;
 			}
 		}

@@ -835,6 +835,11 @@ namespace Infragistics.Win.UltraWinToolbars
 		private DockedPosition dockedPosition;
 		private UltraToolbarsManager toolbarsManager;
 
+		public UltraToolbarsDockArea()
+		{
+			this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+		}
+
 		public DockedPosition DockedPosition
 		{
 			get { return this.dockedPosition; }

@@ -542,7 +542,7 @@ namespace Infragistics.Win.SupportDialogs.Glyphs
             this.gbPreview.Text = SR.GetString("GlyphDesignerDialog_GroupHeader_Preview");
 
             foreach (ValueListItem item in this.optPreview.Items)
-                item.DisplayText = SR.GetString("GlyphDesignerDialog_RadioButton_Preview_Item", this.optPreview.Items.IndexOf(item));
+                item.DisplayText = SR.GetString("GlyphDesignerDialog_RadioButton_Preview_Item", this.optPreview.Items.IndexOf(item) + 1);
 
             this.chkPreview.Text = SR.GetString("GlyphDesignerDialog_CheckBox_Preview");
 
