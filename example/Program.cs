@@ -19,6 +19,8 @@ namespace Example
 			Job("qat", RibbonJob.Qat),
 			Job("filter", Filter.Run),
 			Job("condition", Condition.Run),
+			Job("checkglyph", Glyphs.CheckGlyph),
+			Job("radioglyph", Glyphs.RadioGlyph),
 		};
 
 		private static KeyValuePair<string, Action<IWin32Window>> Job(string word, Action<IWin32Window> run)
