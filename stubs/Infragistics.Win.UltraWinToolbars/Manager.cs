@@ -406,7 +406,8 @@ namespace Infragistics.Win.UltraWinToolbars
 			if (tool == null)
 				throw new ArgumentException("No popup menu tool with the key '" + key + "' exists.", "key");
 
-			this.OpenPopup(tool, sourceControl);
+			if (this.OpenPopup(tool, sourceControl))
+				PopupMenuWindow.Open(tool, location, sourceControl);
 		}
 
 		/// <summary>Shows the menu with this key when the control is right-clicked.</summary>
