@@ -11,6 +11,7 @@ using Infragistics.Win.SupportDialogs.Glyphs;
 using Infragistics.Win.SupportDialogs.Glyphs.Design;
 using Infragistics.Win.UltraMessageBox;
 using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using Xunit;
 
@@ -73,6 +74,7 @@ namespace Infragistics.Win.SupportDialogs.Tests
 			{
 				Ui.Field<UltraOptionSet>(form, "optCustom").CheckedIndex = 0;
 				Ui.Field<UltraButton>(form, "btnNext").PerformClick();
+				Assert.Equal("CheckBox", Ui.Field<UltraTabControl>(form, "tabPreviews").SelectedTab.Key);
 				Control hotChecked = ImageEditor(form, HotChecked);
 				this.LoadFromFile(hotChecked);
 
@@ -127,6 +129,24 @@ namespace Infragistics.Win.SupportDialogs.Tests
 				Assert.Equal(new Size(13, 13), ((Image)Ui.Field<UltraPictureBox>(normal, "pbImage").Image).Size);
 				form.Close();
 			});
+		}
+
+		[Fact]
+		public void ANewGlyphSizeReachesTheLoadedImages()
+		{
+			SaveImage(13, 13, Color.Green);
+			ImageGlyphInfo result = (ImageGlyphInfo)Edit(new RadioButtonGlyphInfoUITypeEditor(), null, form =>
+			{
+				Ui.Field<UltraOptionSet>(form, "optCustom").CheckedIndex = 0;
+				Ui.Field<UltraButton>(form, "btnNext").PerformClick();
+				this.LoadFromFile(ImageEditor(form, UIElementButtonState.StateButtonDown));
+				Ui.Field<UltraTextEditor>(form, "txtWidth").Text = "16";
+				Ui.Field<UltraTextEditor>(form, "txtHeight").Text = "16";
+				Ui.Field<UltraButton>(form, "btnFinish").PerformClick();
+			});
+
+			Assert.Equal(new Size(16, 16), result.GlyphSize);
+			Assert.Equal(new Size(16, 16), result.GetGlyphImage(UIElementButtonState.StateButtonDown).Size);
 		}
 
 		private static object Edit(UITypeEditor editor, object value, Action<GlyphInfoEditorForm> act)

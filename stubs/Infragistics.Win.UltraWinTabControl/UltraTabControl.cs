@@ -14,7 +14,8 @@ namespace Infragistics.Win.UltraWinTabControl
 	/// <summary>A tab control. The selected tab's page is the visible one and holds the shared controls; selecting
 	/// another tab (<see cref="SelectedTab"/>, <see cref="UltraTab.Selected"/> or a click on its caption) raises
 	/// <see cref="SelectedTabChanging"/> (cancelable), then <see cref="SelectedTabChanged"/>. The first visible tab
-	/// added becomes the selected one without events.</summary>
+	/// added becomes the selected one at once; its SelectedTabChanged is raised when the control is created, after
+	/// the code that adds the tabs has set them up.</summary>
 	public class UltraTabControl : UltraControlBase, ISupportInitialize
 	{
 		private readonly UltraTabsCollection tabs;
@@ -26,6 +27,7 @@ namespace Infragistics.Win.UltraWinTabControl
 		private AppearanceBase appearance;
 		private AppearanceBase clientAreaAppearance;
 		private int initializing;
+		private bool firstSelectionPending;
 
 		public event SelectedTabChangingEventHandler SelectedTabChanging;
 		public event SelectedTabChangedEventHandler SelectedTabChanged;
@@ -124,8 +126,26 @@ namespace Infragistics.Win.UltraWinTabControl
 			if (changing.Cancel)
 				return;
 			this.selectedTab = tab;
+			this.firstSelectionPending = false;
 			this.UpdatePages();
 			this.OnSelectedTabChanged(new SelectedTabChangedEventArgs(tab));
+		}
+
+		/// <summary>Makes <paramref name="tab"/> the first selected tab; SelectedTabChanged follows in OnCreateControl.</summary>
+		private void SelectFirstTab(UltraTab tab)
+		{
+			this.selectedTab = tab;
+			this.firstSelectionPending = true;
+		}
+
+		protected override void OnCreateControl()
+		{
+			base.OnCreateControl();
+			if (this.firstSelectionPending && this.selectedTab != null)
+			{
+				this.firstSelectionPending = false;
+				this.OnSelectedTabChanged(new SelectedTabChangedEventArgs(this.selectedTab));
+			}
 		}
 
 		protected virtual void OnSelectedTabChanging(SelectedTabChangingEventArgs e)
@@ -152,7 +172,7 @@ namespace Infragistics.Win.UltraWinTabControl
 			if (tab.TabPage.Parent != this)
 				this.Controls.Add(tab.TabPage);
 			if (this.selectedTab == null && tab.Visible)
-				this.selectedTab = tab;
+				this.SelectFirstTab(tab);
 			this.UpdatePages();
 		}
 
@@ -192,7 +212,7 @@ namespace Infragistics.Win.UltraWinTabControl
 			}
 			else if (this.selectedTab == null && tab.Visible)
 			{
-				this.selectedTab = tab;
+				this.SelectFirstTab(tab);
 			}
 			this.UpdatePages();
 		}
@@ -209,10 +229,7 @@ namespace Infragistics.Win.UltraWinTabControl
 				foreach (Control control in this.sharedControls)
 				{
 					if (control.Parent != sharedParent)
-					{
 						sharedParent.Controls.Add(control);
-						control.BringToFront();
-					}
 				}
 			}
 			if (this.sharedControlsPage != null)
@@ -465,12 +482,26 @@ namespace Infragistics.Win.UltraWinTabControl
 		}
 	}
 
-	/// <summary>The page of a tab.</summary>
+	/// <summary>The page of a tab. The shared controls it shows stay behind its own controls, at the end of
+	/// <see cref="Control.Controls"/>, so the page's own controls keep their indexes.</summary>
 	public class UltraTabPageControl : Control
 	{
 		public UltraTabPageControl()
 		{
 			this.SetStyle(ControlStyles.ContainerControl, true);
+		}
+
+		protected override void OnControlAdded(ControlEventArgs e)
+		{
+			base.OnControlAdded(e);
+			UltraTabControl tabControl = this.Parent as UltraTabControl;
+			if (tabControl == null)
+				return;
+			foreach (Control shared in tabControl.SharedControls)
+			{
+				if (shared.Parent == this && shared != e.Control)
+					shared.SendToBack();
+			}
 		}
 	}
 
