@@ -23,6 +23,7 @@ namespace Example
 
 			using (UltraGrid grid = new UltraGrid())
 			{
+				grid.CalcManager = new CalcManager();
 				grid.SetDataBinding(table, null);
 				UltraGridColumn column = grid.DisplayLayout.Bands[0].Columns["Quantity"];
 
@@ -50,6 +51,11 @@ namespace Example
 					Console.WriteLine(Describe(condition, column.Key) + " => " + Describe(formats[condition]));
 				}
 			}
+		}
+
+		/// <summary>The application's calc manager, which lets formula conditions be built.</summary>
+		private sealed class CalcManager : Infragistics.Win.CalcEngine.IUltraCalcManager
+		{
 		}
 
 		private static string Describe(ICondition condition, string column)

@@ -66,6 +66,7 @@ namespace Example
 		{
 			Form window = new Form();
 			window.Text = "Support dialogs";
+			window.StartPosition = FormStartPosition.CenterScreen;
 			FlowLayoutPanel panel = new FlowLayoutPanel();
 			panel.Dock = DockStyle.Fill;
 			panel.FlowDirection = FlowDirection.TopDown;

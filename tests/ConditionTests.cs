@@ -7,6 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.SupportDialogs.ConditionalFormatting;
+using Infragistics.Win.UltraWinCalcManager.FormulaBuilder;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinListView;
@@ -143,6 +144,35 @@ namespace Infragistics.Win.SupportDialogs.Tests
 			Assert.Equal("[Quantity] > 1", Assert.IsType<FormulaCondition>(result[2].Key).Formula);
 			Assert.IsType<TrueCondition>(result[3].Key);
 			Assert.Equal(Color.Red.ToArgb(), result[3].Value.ForeColor.ToArgb());
+		}
+
+		[Fact]
+		public void AFormulaBuiltInTheFormulaBuilderBecomesTheFormulaCondition()
+		{
+			UltraGridColumn column = Column();
+			column.Layout.Grid.CalcManager = new CalcManager();
+			List<KeyValuePair<ICondition, Appearance>> result = ShowAndOk(column, form =>
+			{
+				Ui.Field<UltraButton>(Ui.Field<Control>(form, "MainConditionGroupControl"), "addButton").PerformClick();
+				Control row = Edit(form, Ui.Field<UltraGrid>(form, "ultraGrid1").Rows[0]);
+				Ui.Field<UltraComboEditor>(row, "cmbConditionType").Text = "Formula";
+				Button builderButton = Ui.Field<UltraTextEditor>(row, "formulaTextEditor").Controls.OfType<Button>().Single();
+				Ui.WhenShown<FormulaBuilderDialog, object>(() =>
+				{
+					builderButton.PerformClick();
+					return null;
+				}, builder =>
+				{
+					Ui.Field<TextBox>(builder, "formulaTextBox").Text = "[Quantity] > 10";
+					((Button)builder.AcceptButton).PerformClick();
+				});
+			});
+
+			Assert.Equal("[Quantity] > 10", Assert.IsType<FormulaCondition>(Assert.Single(result).Key).Formula);
+		}
+
+		private sealed class CalcManager : Infragistics.Win.CalcEngine.IUltraCalcManager
+		{
 		}
 
 		[Fact]

@@ -36,6 +36,8 @@ namespace Infragistics.Win.UltraWinGrid
 
 		public UltraGridLayout DisplayLayout { get { return this.layout; } }
 		public RowsCollection Rows { get { return this.rows; } }
+		// The calc manager the hosting application gives the grid; its columns report it to formula editors.
+		public IUltraCalcManager CalcManager { get; set; }
 		public UltraGridRow ActiveRow { get { return this.activeRow; } }
 		public UltraGridCell ActiveCell { get { return this.activeCell; } }
 		public bool SyncWithCurrencyManager { get; set; }
@@ -408,8 +410,8 @@ namespace Infragistics.Win.UltraWinGrid
 			return new Font(font, font.Style);
 		}
 
-		// No calc manager: formulas are kept but never calculated.
-		IUltraCalcManager IFormulaProvider.CalcManager { get { return null; } }
+		// The grid's calc manager; formulas are kept, never calculated.
+		IUltraCalcManager IFormulaProvider.CalcManager { get { return this.band.Layout.Grid.CalcManager; } }
 		string IFormulaProvider.Formula { get { return this.formula; } set { this.formula = value; } }
 		IUltraCalcParticipant IFormulaProvider.Participant { get { return null; } }
 		IUltraCalcReference IFormulaProvider.Reference { get { return null; } }

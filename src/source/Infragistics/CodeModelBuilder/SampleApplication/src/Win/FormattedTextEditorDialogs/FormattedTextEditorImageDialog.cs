@@ -42,7 +42,7 @@ namespace Infragistics.Win.SupportDialogs.FormattedTextEditor
 		private Infragistics.Win.UltraWinEditors.UltraTextEditor uneWidth;
 		private Infragistics.Win.UltraWinEditors.UltraTextEditor uneHeight;
 		private Infragistics.Win.Misc.UltraGridBagLayoutManager lmDialog;
-		private System.Windows.Forms.OpenFileDialog openFileDialog = new System.Windows.Forms.OpenFileDialog();
+		private System.Windows.Forms.OpenFileDialog openFileDialog;
 		private Infragistics.Win.FormattedLinkLabel.UltraFormattedLinkLabel lblPreview;
 		private System.ComponentModel.IContainer components;
 
