@@ -1,11 +1,13 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using Infragistics.Win.SupportDialogs.RibbonCustomizationProvider;
 using Infragistics.Win.UltraWinToolbars;
 
 namespace Example
 {
-	/// <summary>The toolbars manager's part: it asks its customization provider to show the dialog on its ribbon.</summary>
+	/// <summary>The toolbars manager's part: it asks its customization provider to show the dialog on its ribbon, and
+	/// undoes the dialog's changes when it is not closed with OK.</summary>
 	internal static class RibbonJob
 	{
 		internal static void Ribbon(IWin32Window owner)
@@ -23,9 +25,16 @@ namespace Example
 			using (UltraRibbonCustomizationProvider provider = new UltraRibbonCustomizationProvider())
 			using (Form window = new Form())
 			using (UltraToolbarsManager manager = CreateManager(window))
+			using (MemoryStream layout = new MemoryStream())
 			{
+				manager.SaveAsBinary(layout, true);
 				DialogResult result = ((IRibbonCustomizationProvider)provider).ShowCustomizationDialog(manager, type);
 				Console.WriteLine("DialogResult: " + result);
+				if (result != DialogResult.OK)
+				{
+					layout.Position = 0;
+					manager.LoadFromBinary(layout);
+				}
 				if (type == RibbonCustomizationType.QAT)
 				{
 					foreach (ToolBase tool in manager.Ribbon.QuickAccessToolbar.Tools)

@@ -1,5 +1,5 @@
 // Stand-in for the buttons of the suite's Infragistics.Win.Misc namespace, which can't be had here;
-// written only from how this project's code calls them. They act like buttons and draw their text only.
+// written only from how this project's code calls them. They act like buttons and draw a plain button face.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -202,11 +202,18 @@ namespace Infragistics.Win.Misc
 			return new Size(Math.Max(text.Width + 16, this.MinimumSize.Width), Math.Max(text.Height + 10, this.MinimumSize.Height));
 		}
 
-		// Draws the text, with the appearance's back colour, fore colour and image when they are set.
+		// Draws a Windows Forms button's plain face and border (none for the borderless styles), then the text, with the
+		// appearance's back colour, fore colour and image when they are set.
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
 			Rectangle bounds = this.ClientRectangle;
+			if (this.buttonStyle != UIElementButtonStyle.Borderless && this.buttonStyle != UIElementButtonStyle.BorderlessCenter
+				&& bounds.Width > 4 && bounds.Height > 4)
+			{
+				ControlPaint.DrawButton(e.Graphics, bounds, this.buttonStyle == UIElementButtonStyle.Flat ? ButtonState.Flat : ButtonState.Normal);
+				bounds.Inflate(-2, -2);
+			}
 			AppearanceBase appearance = this.appearance;
 			if (appearance != null && appearance.HasPropertyBeenSet(AppearancePropFlags.BackColor))
 			{

@@ -1,6 +1,6 @@
 // Stand-in for the label, group box and panel of the suite's Infragistics.Win.Misc namespace, which can't be had
 // here; written only from how this project's code calls them. They keep their settings and draw their text only
-// (a label on its appearance's back colour).
+// (a label on its appearance's back colour, a group box's caption in a header above its children).
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -104,9 +104,12 @@ namespace Infragistics.Win.Misc
 		}
 	}
 
-	/// <summary>A group box: a container that shows its caption.</summary>
+	/// <summary>A group box: a header of its caption's height (a <see cref="GroupBoxHeaderUIElement"/>, none without a
+	/// caption), its children laid out below it. It paints the header's and the content area's back colours and the
+	/// caption in the header's fore colour; an opaque content back colour is its children's too.</summary>
 	public class UltraGroupBox : UltraControlBase, ISupportInitialize
 	{
+		private GroupBoxUIElement controlElement;
 		private AppearanceBase appearance;
 		private AppearanceBase headerAppearance;
 		private AppearanceBase contentAreaAppearance;
@@ -192,16 +195,101 @@ namespace Infragistics.Win.Misc
 			set { this.wrapText = value; }
 		}
 
+		private int HeaderHeight
+		{
+			get { return string.IsNullOrEmpty(this.Text) ? 0 : this.Font.Height + 2; }
+		}
+
+		/// <summary>The area below the header, where docked children go.</summary>
+		public override Rectangle DisplayRectangle
+		{
+			get
+			{
+				Rectangle client = this.ClientRectangle;
+				int header = Math.Min(this.HeaderHeight, client.Height);
+				return new Rectangle(client.Left, client.Top + header, client.Width, client.Height - header);
+			}
+		}
+
+		/// <summary>A client size set is the content's: the header is added above it.</summary>
+		protected override void SetClientSizeCore(int x, int y)
+		{
+			base.SetClientSizeCore(x, y + this.HeaderHeight);
+		}
+
+		public override Color BackColor
+		{
+			get
+			{
+				Color color = OpaqueBackColor(this.contentAreaAppearance, OpaqueBackColor(this.appearance, Color.Empty));
+				return color.IsEmpty ? base.BackColor : color;
+			}
+			set { base.BackColor = value; }
+		}
+
+		private static Color OpaqueBackColor(AppearanceBase appearance, Color otherwise)
+		{
+			return appearance != null && appearance.HasPropertyBeenSet(AppearancePropFlags.BackColor) && appearance.BackColor.A == 255
+				? appearance.BackColor : otherwise;
+		}
+
+		protected override ControlUIElementBase ControlUIElement
+		{
+			get
+			{
+				if (this.controlElement == null)
+					this.controlElement = new GroupBoxUIElement(this);
+				this.controlElement.Rect = this.ClientRectangle;
+				this.controlElement.DirtyChildElements(false);
+				return this.controlElement;
+			}
+		}
+
 		protected override void OnTextChanged(EventArgs e)
 		{
 			base.OnTextChanged(e);
+			this.PerformLayout();
 			this.Invalidate();
 		}
 
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
-			TextRenderer.DrawText(e.Graphics, this.Text, this.Font, new Point(2, 1), this.Enabled ? this.ForeColor : SystemColors.GrayText);
+			int header = this.HeaderHeight;
+			if (header == 0)
+				return;
+			Rectangle headerBounds = new Rectangle(0, 0, this.ClientSize.Width, header);
+			Color headerBack = OpaqueBackColor(this.headerAppearance, Color.Empty);
+			if (!headerBack.IsEmpty)
+			{
+				using (SolidBrush brush = new SolidBrush(headerBack))
+					e.Graphics.FillRectangle(brush, headerBounds);
+			}
+			Color foreColor = this.ForeColor;
+			if (this.appearance != null && this.appearance.HasPropertyBeenSet(AppearancePropFlags.ForeColor))
+				foreColor = this.appearance.ForeColor;
+			if (this.headerAppearance != null && this.headerAppearance.HasPropertyBeenSet(AppearancePropFlags.ForeColor))
+				foreColor = this.headerAppearance.ForeColor;
+			TextRenderer.DrawText(e.Graphics, this.Text, this.Font, headerBounds, this.Enabled ? foreColor : SystemColors.GrayText,
+				TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+		}
+
+		private sealed class GroupBoxUIElement : ControlUIElementBase
+		{
+			internal GroupBoxUIElement(UltraGroupBox groupBox) : base(groupBox)
+			{
+			}
+
+			protected override void PositionChildElements()
+			{
+				this.ChildElements.Clear();
+				int header = ((UltraGroupBox)this.Control).HeaderHeight;
+				if (header == 0)
+					return;
+				GroupBoxHeaderUIElement headerElement = new GroupBoxHeaderUIElement(this);
+				headerElement.Rect = new Rectangle(this.Rect.Left, this.Rect.Top, this.Rect.Width, header);
+				this.ChildElements.Add(headerElement);
+			}
 		}
 	}
 

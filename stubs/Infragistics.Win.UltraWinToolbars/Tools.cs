@@ -817,9 +817,12 @@ namespace Infragistics.Win.UltraWinToolbars
 			this.isOpen = value;
 		}
 
+		/// <summary>Besides the state, a plain window shows the menu at <paramref name="location"/>.</summary>
 		public void ShowPopup(Point location, Control sourceControl)
 		{
 			this.ShowPopup(sourceControl);
+			if (this.isOpen)
+				PopupMenuWindow.Open(this, location, sourceControl);
 		}
 
 		/// <summary>A drop-down: besides the state, a plain window shows the menu at <paramref name="location"/>.</summary>
