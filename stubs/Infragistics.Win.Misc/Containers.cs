@@ -239,14 +239,34 @@ namespace Infragistics.Win.Misc
 			{
 				if (this.controlElement == null)
 					this.controlElement = new GroupBoxUIElement(this);
-				this.controlElement.Rect = this.ClientRectangle;
-				this.controlElement.DirtyChildElements(false);
 				return this.controlElement;
 			}
 		}
 
+		// The header follows the size, the caption and the font.
+		private void UpdateControlElement()
+		{
+			if (this.controlElement == null)
+				return;
+			this.controlElement.Rect = this.ClientRectangle;
+			this.controlElement.DirtyChildElements(false);
+		}
+
+		protected override void OnSizeChanged(EventArgs e)
+		{
+			this.UpdateControlElement();
+			base.OnSizeChanged(e);
+		}
+
+		protected override void OnFontChanged(EventArgs e)
+		{
+			this.UpdateControlElement();
+			base.OnFontChanged(e);
+		}
+
 		protected override void OnTextChanged(EventArgs e)
 		{
+			this.UpdateControlElement();
 			base.OnTextChanged(e);
 			this.PerformLayout();
 			this.Invalidate();
