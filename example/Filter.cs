@@ -11,9 +11,10 @@ using Infragistics.Win.UltraWinGrid;
 namespace Example
 {
 	/// <summary>
-	/// The grid's part for the filter drop-down: a grid over a few rows, a filter icon (button) per column. A click
-	/// shows the provider for that column's filter; when the menu closes, the column's conditions and the rows left
-	/// visible are printed. The grid stand-in draws nothing, so a list shows its visible rows.
+	/// The grid's part for the filter drop-down: a grid over a few rows with a filter row, and a filter icon (button)
+	/// per column above it, as in the column headers. A click on an icon shows the provider for that column's filter;
+	/// a click on a filter cell's drop-down button has the grid drop down the provider's filter cell editor. When the
+	/// menu closes, the column's conditions and the rows left visible are printed.
 	/// </summary>
 	internal static class Filter
 	{
@@ -37,59 +38,54 @@ namespace Example
 					new Fruit { Name = "", Amount = 12, Picked = DateTime.Today },
 				};
 				UltraGrid grid = new UltraGrid();
-				grid.Visible = false;
+				grid.Dock = DockStyle.Fill;
+				grid.FilterRowUIProvider = provider;
 				grid.SetDataBinding(new BindingSource(fruits, null), null);
-				ListBox visibleRows = new ListBox();
-				visibleRows.Dock = DockStyle.Fill;
 				FlowLayoutPanel icons = new FlowLayoutPanel();
 				icons.Dock = DockStyle.Top;
 				icons.Height = 32;
-				form.Text = "Grid (filter icons above, visible rows below)";
-				form.Controls.AddRange(new Control[] { visibleRows, icons, grid });
-				ShowRows(grid, visibleRows);
+				form.Text = "Grid (filter icons above, filter row and visible rows below)";
+				form.Width = 480;
+				form.Controls.AddRange(new Control[] { grid, icons });
+				ShowRows(grid);
 
 				foreach (UltraGridColumn column in grid.DisplayLayout.Bands[0].Columns)
 				{
+					UltraGridColumn filterColumn = column;
+					ColumnFilter filter = column.Band.ColumnFilters[column];
+					Action printed = delegate
+					{
+						Console.WriteLine("Filter on " + filterColumn.Key + " (" + filter.LogicalOperator + "): " +
+							string.Join(", ", filter.FilterConditions.Select(c => c.ComparisionOperator + " " + c.CompareValue)));
+						ShowRows(grid);
+					};
 					Button icon = new Button();
 					icon.Text = column.Key + " \u25BE";
 					icon.AutoSize = true;
-					UltraGridColumn iconColumn = column;
 					icon.Click += delegate
 					{
-						ColumnFilter filter = iconColumn.Band.ColumnFilters[iconColumn];
-						WhenClosed(provider, delegate
-						{
-							Console.WriteLine("Filter on " + iconColumn.Key + " (" + filter.LogicalOperator + "): " +
-								string.Join(", ", filter.FilterConditions.Select(c => c.ComparisionOperator + " " + c.CompareValue)));
-							ShowRows(grid, visibleRows);
-						});
-						provider.Show(filter, grid.Rows, icon.RectangleToScreen(icon.ClientRectangle), Values(grid.Rows, iconColumn));
+						WhenClosed(provider, printed);
+						provider.Show(filter, grid.Rows, icon.RectangleToScreen(icon.ClientRectangle), grid.Rows.GetFilterValueList(filterColumn));
 					};
 					icons.Controls.Add(icon);
+
+					// The filter cell editor closes up when the drop-down opened from the filter row closes.
+					EmbeddableEditorBase cellEditor = provider.GetFilterCellEditor(column);
+					cellEditor.AfterCloseUp += delegate
+					{
+						if (((UltraGridCell)cellEditor.ElementBeingEdited.OwnerContext).Column == filterColumn)
+							WhenClosed(provider, printed);
+					};
 				}
 				form.ShowDialog(owner);
 			}
 		}
 
-		// The grid's value list: (All), (Blanks) when a cell is blank, then the distinct values in order.
-		private static ValueList Values(RowsCollection rows, UltraGridColumn column)
-		{
-			ValueList values = new ValueList();
-			List<object> cells = rows.Select(r => r.Cells[column.Key].Value).ToList();
-			values.ValueListItems.Add(new FilterValueListItem(null, Resources.GetString("RowFilterDropDownAllItem")));
-			if (cells.Any(v => v == null || "".Equals(v)))
-				values.ValueListItems.Add(new FilterValueListItem(null, Resources.GetString("RowFilterDropDownBlanksItem")));
-			foreach (object value in cells.Where(v => v != null && !"".Equals(v)).Distinct().OrderBy(v => v))
-				values.ValueListItems.Add(value, value is DateTime ? ((DateTime)value).ToShortDateString() : value.ToString());
-			return values;
-		}
-
-		private static void ShowRows(UltraGrid grid, ListBox list)
+		private static void ShowRows(UltraGrid grid)
 		{
 			string[] rows = grid.Rows.Where(r => !r.IsFilteredOut)
 				.Select(r => string.Format("{0} | {1} | {2:d}", r.Cells["Name"].Value, r.Cells["Amount"].Value, r.Cells["Picked"].Value)).ToArray();
-			list.Items.Clear();
-			list.Items.AddRange(rows);
+			grid.Invalidate();
 			Console.WriteLine("Visible rows: " + string.Join("; ", rows));
 		}
 

@@ -101,6 +101,23 @@ namespace Infragistics.Win.SupportDialogs.Tests
 		}
 
 		[Fact]
+		public void TheFilterRowsCellDropsDownTheColumnsValuesAndOkFilters()
+		{
+			this.grid.FilterRowUIProvider = this.provider;
+			this.grid.Size = new Size(300, 100);
+			// the drop-down button at the right of the Name cell, the first of three in the filter row
+			Ui.Call(this.grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 97, 4, 0));
+			Assert.True(this.provider.IsShown);
+			Assert.Equal(new[] { "(All)", "(Blanks)", "Apple", "Pear", "Plum" }, this.Nodes.Cast<UltraTreeNode>().Select(n => n.Text));
+			this.Nodes[0].CheckedState = CheckState.Unchecked;
+			this.Nodes[3].CheckedState = CheckState.Checked;
+			this.Press(ActionButtonType.Ok);
+
+			Assert.Equal(new[] { "Pear" }, this.Visible);
+			Assert.False(this.provider.GetFilterCellEditor(this.grid.DisplayLayout.Bands[0].Columns["Name"]).IsInEditMode);
+		}
+
+		[Fact]
 		public void TheTreeShowsTheFilterAndAllClearsItCancelKeepsIt()
 		{
 			ColumnFilter filter = this.Show("Name");

@@ -18,8 +18,10 @@ namespace Infragistics.Win.UltraWinGrid
 		void Close(bool applyChanges);
 	}
 
+	// A filter UI provider that also edits the cells of the grid's filter row.
 	public interface IFilterUIProviderEx
 	{
+		EmbeddableEditorBase GetFilterCellEditor(UltraGridColumn column);
 	}
 
 	// A column's filter: its conditions combined with LogicalOperator. A live filter (from Band.ColumnFilters or

@@ -1,6 +1,6 @@
 // Stand-in for a part of the suite's Infragistics.Win.UltraWinGrid namespace, which can't be had here;
-// written only from how this project's code calls it. The grid draws nothing: its bands, columns, rows and
-// cells are data objects built from the bound list, which it follows through ListChanged.
+// written only from how this project's code calls it. Its bands, columns, rows and cells are data objects built
+// from the bound list, which it follows through ListChanged (GridDisplay.cs shows them).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -41,6 +41,9 @@ namespace Infragistics.Win.UltraWinGrid
 		public UltraGridRow ActiveRow { get { return this.activeRow; } }
 		public UltraGridCell ActiveCell { get { return this.activeCell; } }
 		public bool SyncWithCurrencyManager { get; set; }
+		// The filter UI provider of the filter row; when set, a filter row shows above the rows, its cells edited by
+		// the provider's filter cell editor.
+		public IFilterUIProviderEx FilterRowUIProvider { get; set; }
 
 		public RowScrollRegion ActiveRowScrollRegion
 		{
@@ -115,7 +118,7 @@ namespace Infragistics.Win.UltraWinGrid
 			if (this.editCell != null)
 				return true;
 			EmbeddableEditorBase editor = this.activeCell == null ? null : this.activeCell.Column.Editor;
-			if (editor == null || !editor.EnterEditMode(new CellUIElement(this.layout.UIElement, this.activeCell), this.activeCell.Value))
+			if (editor == null || !editor.EnterEditMode(new CellUIElement(this.layout.UIElement, editor, this.activeCell), this.activeCell.Value))
 				return false;
 			this.editCell = this.activeCell;
 			Control control = this.EditingControl;
@@ -155,12 +158,12 @@ namespace Infragistics.Win.UltraWinGrid
 	}
 
 	// The element a cell is edited in: its context answers the cell and the cell's rows; its owner gives the
-	// column's value list.
+	// column's value list, or for a filter row cell the column's filter list.
 	internal sealed class CellUIElement : EmbeddableUIElementBase
 	{
 		private static readonly CellEditorOwner owner = new CellEditorOwner();
 
-		internal CellUIElement(UIElement parent, UltraGridCell cell) : base(parent, owner, cell.Column.Editor, cell) { }
+		internal CellUIElement(UIElement parent, EmbeddableEditorBase editor, UltraGridCell cell) : base(parent, owner, editor, cell) { }
 
 		public override object GetContext(Type type, bool checkParentElementContexts)
 		{
@@ -172,7 +175,8 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			public override IValueList GetValueList(object ownerContext)
 			{
-				return ((UltraGridCell)ownerContext).Column.ValueList;
+				UltraGridCell cell = (UltraGridCell)ownerContext;
+				return cell.IsFilterRowCell ? cell.Row.ParentCollection.GetFilterValueList(cell.Column) : cell.Column.ValueList;
 			}
 		}
 	}
@@ -443,6 +447,7 @@ namespace Infragistics.Win.UltraWinGrid
 		private readonly List<UltraGridRow> rows = new List<UltraGridRow>();
 		private IList list;
 		private ColumnFiltersCollection columnFilters;
+		private UltraGridFilterRow filterRow;
 
 		internal RowsCollection(UltraGridBand band, UltraGridRow parentRow)
 		{
@@ -453,8 +458,21 @@ namespace Infragistics.Win.UltraWinGrid
 		public int Count { get { return this.rows.Count; } }
 		public UltraGridRow this[int index] { get { return this.rows[index]; } }
 		public UltraGridRow ParentRow { get { return this.parentRow; } }
-		public UltraGridFilterRow FilterRow { get { return null; } }
+		
 		public int VisibleRowCount { get { return this.rows.FindAll(r => !r.IsFilteredOut).Count; } }
+
+		// The filter row of the grid's top rows while the grid has a filter row UI provider, else null.
+		public UltraGridFilterRow FilterRow
+		{
+			get
+			{
+				if (this.parentRow != null || this.band == null || this.Grid.FilterRowUIProvider == null)
+					return null;
+				if (this.filterRow == null)
+					this.filterRow = new UltraGridFilterRow(this);
+				return this.filterRow;
+			}
+		}
 		internal UltraGridBand Band { get { return this.band; } }
 		internal IList List { get { return this.list; } }
 		internal UltraGridBase Grid { get { return this.band.Layout.Grid; } }
@@ -468,6 +486,22 @@ namespace Infragistics.Win.UltraWinGrid
 					this.columnFilters = new ColumnFiltersCollection(this.Filter);
 				return this.columnFilters;
 			}
+		}
+
+		// The column's filter list: (All), (Blanks) when a cell is blank, then the distinct values in order.
+		public ValueList GetFilterValueList(UltraGridColumn column)
+		{
+			ValueList values = new ValueList();
+			List<object> cells = this.rows.ConvertAll(r => r.GetCellValue(column));
+			values.ValueListItems.Add(new FilterValueListItem(null, Resources.GetString("RowFilterDropDownAllItem")));
+			if (cells.Exists(v => v == null || "".Equals(v)))
+				values.ValueListItems.Add(new FilterValueListItem(null, Resources.GetString("RowFilterDropDownBlanksItem")));
+			cells.RemoveAll(v => v == null || "".Equals(v));
+			cells.Sort();
+			for (int i = 0; i < cells.Count; i++)
+				if (i == 0 || !cells[i].Equals(cells[i - 1]))
+					values.ValueListItems.Add(cells[i], cells[i] is DateTime ? ((DateTime)cells[i]).ToShortDateString() : cells[i].ToString());
+			return values;
 		}
 
 		public UltraGridRow GetRowAtVisibleIndex(int visibleIndex)
