@@ -1,8 +1,9 @@
 // Stand-in for a part of the suite's Infragistics.Win.UltraWinEditors namespace, which can't be had here;
 // written only from how this project's code calls it. The check editor is a check box that checks; the option set
 // keeps a checked index over its items and raises ValueChanged when it changes; the picture box keeps its image.
-// Glyphs, appearances and filters are kept but not drawn (only an appearance image on a text-less check editor, and
-// the picture box's Image).
+// Appearances and filters are kept but not drawn (only an appearance image on a text-less check editor, and the
+// picture box's Image). An ImageGlyphInfo's image for the state (check state, disabled) is drawn in place of the
+// standard glyph; without one the standard look stays.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -68,7 +69,11 @@ namespace Infragistics.Win.UltraWinEditors
 		public GlyphInfoBase GlyphInfo
 		{
 			get { return this.glyphInfo; }
-			set { this.glyphInfo = value; }
+			set
+			{
+				this.glyphInfo = value;
+				this.Invalidate();
+			}
 		}
 
 		// Button shows the check box as a push button that stays down while checked.
@@ -124,13 +129,23 @@ namespace Infragistics.Win.UltraWinEditors
 			set { this.cursorFilter = value; }
 		}
 
-		// An Image of the appearance is drawn over a text-less check editor's centre.
+		// An Image of the appearance is drawn over a text-less check editor's centre; the glyph's image for the
+		// state over the standard glyph, at the left.
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
 			Image image = this.appearance != null ? this.appearance.Image as Image : null;
 			if (image != null && string.IsNullOrEmpty(this.Text))
 				e.Graphics.DrawImage(image, (this.Width - image.Width) / 2, (this.Height - image.Height) / 2, image.Width, image.Height);
+			Image glyph = GlyphImages.Get(this.glyphInfo, this.Enabled, this.CheckState);
+			if (glyph != null && this.Style == EditCheckStyle.Default)
+			{
+				Size size = this.glyphInfo.GlyphSize;
+				Rectangle standard = new Rectangle(0, (this.Height - GlyphInfoBase.DefaultGlyphSize.Height) / 2, GlyphInfoBase.DefaultGlyphSize.Width + 1, GlyphInfoBase.DefaultGlyphSize.Height + 1);
+				using (Brush back = new SolidBrush(this.BackColor))
+					e.Graphics.FillRectangle(back, standard);
+				e.Graphics.DrawImage(glyph, new Rectangle(0, (this.Height - size.Height) / 2, size.Width, size.Height));
+			}
 		}
 
 		// Fills the requested properties from the Appearance, then the control's own colours.
@@ -155,6 +170,23 @@ namespace Infragistics.Win.UltraWinEditors
 	public enum EditCheckStyle
 	{
 		Default, Button
+	}
+
+	internal static class GlyphImages
+	{
+		// The image an ImageGlyphInfo gives for the state, or null.
+		internal static Image Get(GlyphInfoBase glyphInfo, bool enabled, CheckState checkState)
+		{
+			ImageGlyphInfo images = glyphInfo as ImageGlyphInfo;
+			if (images == null)
+				return null;
+			UIElementButtonState state = enabled ? 0 : UIElementButtonState.Disabled;
+			if (checkState == CheckState.Checked)
+				state |= UIElementButtonState.StateButtonDown;
+			else if (checkState == CheckState.Indeterminate)
+				state |= UIElementButtonState.Indeterminate;
+			return images.GetGlyphImage(state);
+		}
 	}
 
 	// A row of options, one per item, drawn as text; clicking one checks it.
@@ -253,7 +285,11 @@ namespace Infragistics.Win.UltraWinEditors
 		public GlyphInfoBase GlyphInfo
 		{
 			get { return this.glyphInfo; }
-			set { this.glyphInfo = value; }
+			set
+			{
+				this.glyphInfo = value;
+				this.Invalidate();
+			}
 		}
 
 		public UIElementBorderStyle BorderStyle
@@ -333,8 +369,17 @@ namespace Infragistics.Win.UltraWinEditors
 			Color foreColor = this.Enabled ? this.ForeColor : SystemColors.GrayText;
 			for (int i = 0; i < this.Items.Count; i++)
 			{
+				Rectangle bounds = this.GetItemBounds(e.Graphics, i);
 				string text = (i == this.checkedIndex ? CheckedMark : UncheckedMark) + this.Items[i].DisplayText;
-				TextRenderer.DrawText(e.Graphics, text, this.Font, this.GetItemBounds(e.Graphics, i), foreColor,
+				Image glyph = GlyphImages.Get(this.glyphInfo, this.Enabled, i == this.checkedIndex ? CheckState.Checked : CheckState.Unchecked);
+				if (glyph != null)
+				{
+					Size size = this.glyphInfo.GlyphSize;
+					e.Graphics.DrawImage(glyph, new Rectangle(bounds.X, bounds.Y + (bounds.Height - size.Height) / 2, size.Width, size.Height));
+					bounds = new Rectangle(bounds.X + size.Width + 3, bounds.Y, bounds.Width, bounds.Height);
+					text = this.Items[i].DisplayText;
+				}
+				TextRenderer.DrawText(e.Graphics, text, this.Font, bounds, foreColor,
 					TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
 			}
 		}

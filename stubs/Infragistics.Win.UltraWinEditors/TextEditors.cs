@@ -1,11 +1,13 @@
 // Stand-in for a part of the suite's Infragistics.Win.UltraWinEditors namespace, which can't be had here;
 // written only from how this project's code calls it. The text editors are text boxes that edit; setting a value
-// from code raises ValueChanged at once. Editor buttons are child buttons that raise the click events.
+// from code raises ValueChanged at once. Editor buttons are child buttons that raise the click events; the text
+// starts after the left buttons and ends before the right ones.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
+using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinMaskedEdit;
 
@@ -76,12 +78,13 @@ namespace Infragistics.Win.UltraWinEditors
 			}
 			this.buttonControls.Clear();
 
-			this.AddButtonControls(this.buttonsLeft, DockStyle.Left);
-			this.AddButtonControls(this.buttonsRight, DockStyle.Right);
+			this.SetTextMargins(this.AddButtonControls(this.buttonsLeft, DockStyle.Left), this.AddButtonControls(this.buttonsRight, DockStyle.Right));
 		}
 
-		private void AddButtonControls(EditorButtonsCollection buttons, DockStyle dock)
+		// Adds the visible buttons; returns their width.
+		private int AddButtonControls(EditorButtonsCollection buttons, DockStyle dock)
 		{
+			int width = 0;
 			foreach (EditorButtonBase button in buttons)
 			{
 				if (!button.Visible)
@@ -91,7 +94,29 @@ namespace Infragistics.Win.UltraWinEditors
 				control.Dock = dock;
 				this.buttonControls.Add(control);
 				this.Controls.Add(control);
+				width += control.Width;
 			}
+			return width;
+		}
+
+		// Widens the text margins by the buttons' widths. Mono's text box keeps its margins in its document, which
+		// UpdateMargins resets to those of the border style; without that document the text stays under the buttons.
+		private void SetTextMargins(int left, int right)
+		{
+			const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+			FieldInfo documentField = typeof(TextBoxBase).GetField("document", flags);
+			object document = documentField != null ? documentField.GetValue(this) : null;
+			MethodInfo updateMargins = document != null ? document.GetType().GetMethod("UpdateMargins", flags) : null;
+			if (updateMargins == null)
+				return;
+			updateMargins.Invoke(document, null);
+			FieldInfo leftMargin = document.GetType().GetField("left_margin", flags);
+			FieldInfo rightMargin = document.GetType().GetField("right_margin", flags);
+			leftMargin.SetValue(document, (int)leftMargin.GetValue(document) + left);
+			rightMargin.SetValue(document, (int)rightMargin.GetValue(document) + right);
+			if (this.IsHandleCreated)
+				typeof(TextBoxBase).GetMethod("CalculateDocument", flags).Invoke(this, null);
+			this.Invalidate();
 		}
 
 		internal void OnEditorButtonClick(EditorButton button)

@@ -205,12 +205,14 @@ namespace Infragistics.Win.UltraWinGrid
 		public UltraGridOverride Override { get { return this.@override; } }
 		public int MaxBandDepth { get; set; }
 
+		// The grid lays its rows out anew each time it paints, so the element's children are rebuilt on each use.
 		public UIElement UIElement
 		{
 			get
 			{
 				if (this.uiElement == null)
 					this.uiElement = new LayoutUIElement(this.grid);
+				this.uiElement.DirtyChildElements(false);
 				return this.uiElement;
 			}
 		}
@@ -255,10 +257,38 @@ namespace Infragistics.Win.UltraWinGrid
 			return indexer != null ? indexer.PropertyType : typeof(object);
 		}
 
-		// The grid's root element; it has no children, as the grid draws nothing.
+		// The grid's root element, over its client area: for each row the grid lays out, a RowUIElement at the row's
+		// bounds holding a RowCellAreaUIElement, which holds an element for each shown cell.
 		private sealed class LayoutUIElement : ControlUIElementBase
 		{
 			internal LayoutUIElement(Control control) : base(control) { }
+
+			public override Rectangle Rect
+			{
+				get { return this.Control.ClientRectangle; }
+				set { }
+			}
+
+			protected override void PositionChildElements()
+			{
+				this.ChildElements.Clear();
+				foreach (KeyValuePair<UltraGridRow, Rectangle> pair in ((UltraGridBase)this.Control).GetRowBounds())
+				{
+					RowUIElement rowElement = new RowUIElement(this);
+					RowCellAreaUIElement cellArea = new RowCellAreaUIElement(rowElement);
+					rowElement.Row = cellArea.Row = pair.Key;
+					rowElement.PrimaryContext = pair.Key;
+					rowElement.Rect = cellArea.Rect = pair.Value;
+					foreach (KeyValuePair<UltraGridColumn, Rectangle> cell in UltraGridBase.GetColumnBounds(pair.Key.Band, pair.Value))
+					{
+						CellUIElement cellElement = new CellUIElement(cellArea, cell.Key.Editor, pair.Key.Cells.GetCell(cell.Key));
+						cellElement.Rect = cell.Value;
+						cellArea.ChildElements.Add(cellElement);
+					}
+					rowElement.ChildElements.Add(cellArea);
+					this.ChildElements.Add(rowElement);
+				}
+			}
 		}
 	}
 
@@ -708,12 +738,10 @@ namespace Infragistics.Win.UltraWinGrid
 			return index >= 0 && index < this.parentCollection.Count ? this.parentCollection[index] : null;
 		}
 
-		// An element of the row under the grid's root element; it is not positioned, as the grid draws nothing.
+		// The row's element under the grid's root element; null when the grid doesn't lay the row out.
 		public UIElement GetUIElement()
 		{
-			RowUIElement element = new RowUIElement(this.Grid.DisplayLayout.UIElement);
-			element.Row = this;
-			return element;
+			return this.Grid.DisplayLayout.UIElement.GetDescendant(typeof(RowUIElement), this);
 		}
 
 		public void PerformAutoSize() { }
@@ -952,7 +980,7 @@ namespace Infragistics.Win.UltraWinGrid
 
 	#endregion Event args and delegates
 
-	#region UI elements (never created by the grid, which draws nothing)
+	#region UI elements
 
 	public class PreRowAreaUIElement : UIElement
 	{

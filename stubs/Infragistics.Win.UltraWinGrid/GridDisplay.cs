@@ -66,7 +66,7 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 
 		// The visible columns of band, each with its part of bounds (equal widths).
-		private static List<KeyValuePair<UltraGridColumn, Rectangle>> GetColumnBounds(UltraGridBand band, Rectangle bounds)
+		internal static List<KeyValuePair<UltraGridColumn, Rectangle>> GetColumnBounds(UltraGridBand band, Rectangle bounds)
 		{
 			List<UltraGridColumn> columns = new List<UltraGridColumn>(band.Columns).FindAll(c => !c.Hidden);
 			List<KeyValuePair<UltraGridColumn, Rectangle>> list = new List<KeyValuePair<UltraGridColumn, Rectangle>>();
