@@ -136,6 +136,45 @@ namespace Infragistics.Win.SupportDialogs.Tests
 		}
 
 		[Fact]
+		public void AnItemWithoutAValueIsListedBesideAnEqualsFilter()
+		{
+			ColumnFilter filter = this.grid.DisplayLayout.Bands[0].ColumnFilters[this.grid.DisplayLayout.Bands[0].Columns["Name"]];
+			filter.FilterConditions.Add(FilterComparisionOperator.Equals, "Pear");
+			ValueList values = new ValueList();
+			values.ValueListItems.Add(new FilterValueListItem(null, UltraWinGrid.Resources.GetString("RowFilterDropDownAllItem")));
+			values.ValueListItems.Add(null, "(none)");
+			values.ValueListItems.Add("Pear", "Pear");
+			this.provider.Show(filter, this.grid.Rows, new Rectangle(10, 10, 16, 16), values);
+			Assert.Equal(new[] { CheckState.Indeterminate, CheckState.Unchecked, CheckState.Checked },
+				this.Nodes.Cast<UltraTreeNode>().Select(n => n.CheckedState).ToArray());
+		}
+
+		[Fact]
+		public void OnARootNodeTabMovesToTheNextToolAndEnterDoesNot()
+		{
+			this.Show("Name");
+			UltraTree tree = Ui.Field<UltraTree>(this.provider, "tree");
+			UltraToolbarsManager manager = Ui.Field<UltraToolbarsManager>(this.provider, "toolbarsManager");
+			tree.ActiveNode = this.Nodes[1];
+			this.Menu.Tools["Text Filters"].IsActiveTool = true;
+			Ui.Call(tree, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+			Assert.Equal("Text Filters", manager.ActiveTool.Key);
+			Ui.Call(tree, "OnKeyDown", new KeyEventArgs(Keys.Tab));
+			Assert.Equal("OkCancel", manager.ActiveTool.Key);
+		}
+
+		[Fact]
+		public void UpFromTheButtonsPastOnlyDisabledToolsMovesNowhere()
+		{
+			this.provider.AfterMenuPopulate += (s, e) => { foreach (FilterTool tool in e.MenuItems) tool.Enabled = false; };
+			this.Show("Name");
+			ToolBase buttons = this.Menu.Tools["OkCancel"];
+			buttons.IsActiveTool = true;
+			Assert.False((bool)Ui.Call(buttons, "PreProcessNavigationKey", Keys.Up));
+			Assert.Same(buttons, Ui.Field<UltraToolbarsManager>(this.provider, "toolbarsManager").ActiveTool);
+		}
+
+		[Fact]
 		public void ClearFilterEmptiesTheFilterAndIsDisabledWithoutOne()
 		{
 			this.Show("Amount");
