@@ -43,16 +43,11 @@ namespace Infragistics.Win.SupportDialogs.Tests
 			this.grid.Dispose();
 		}
 
-		// The grid's part: the column's live filter, a value list of (All), (Blanks) and the distinct values, Show.
+		// The grid's part: the column's live filter, the grid's value list for the column, Show.
 		private ColumnFilter Show(string key)
 		{
 			UltraGridColumn column = this.grid.DisplayLayout.Bands[0].Columns[key];
-			ValueList values = new ValueList();
-			values.ValueListItems.Add(new FilterValueListItem(null, UltraWinGrid.Resources.GetString("RowFilterDropDownAllItem")));
-			values.ValueListItems.Add(new FilterValueListItem(null, UltraWinGrid.Resources.GetString("RowFilterDropDownBlanksItem")));
-			foreach (object value in this.grid.Rows.Select(r => r.Cells[key].Value).Where(v => !"".Equals(v)).Distinct())
-				values.ValueListItems.Add(value, Convert.ToString(value));
-			this.provider.Show(column.Band.ColumnFilters[column], this.grid.Rows, new Rectangle(10, 10, 16, 16), values);
+			this.provider.Show(column.Band.ColumnFilters[column], this.grid.Rows, new Rectangle(10, 10, 16, 16), this.grid.Rows.GetFilterValueList(column));
 			Assert.True(this.provider.IsShown);
 			return column.Band.ColumnFilters[column];
 		}
