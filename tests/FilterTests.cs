@@ -233,6 +233,13 @@ namespace Infragistics.Win.SupportDialogs.Tests
 
 			Assert.Equal(new[] { "2023-1-20", "2024" }, filter.FilterConditions.Select(c => c.CompareValue.ToString()));
 			Assert.Equal(new[] { "Pear", "Plum" }, this.Visible);
+
+			// the first year partly ticked and every later one ticked: (All) stays partly ticked when the tree is filled
+			this.Show("Date");
+			this.Nodes[DateTime.Today.Year.ToString()].CheckedState = CheckState.Checked;
+			this.Press(ActionButtonType.Ok);
+			this.Show("Date");
+			Assert.Equal(CheckState.Indeterminate, this.Nodes[0].CheckedState);
 		}
 
 		[Fact]

@@ -2137,6 +2137,12 @@ namespace Infragistics.Win.SupportDialogs.FilterUIProvider
 				if ( n == this.selectAllNode )
 					continue;
 
+				if ( n.CheckedState == CheckState.Indeterminate )
+				{
+					tnCheckState = CheckState.Indeterminate;
+					break;
+				}
+
 				if ( n.CheckedState != tnCheckState )
 				{
 					if ( tnCheckState == CheckState.Indeterminate )
