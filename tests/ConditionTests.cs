@@ -214,7 +214,10 @@ namespace Infragistics.Win.SupportDialogs.Tests
 			ConditionGroup group = new ConditionGroup();
 			Assert.Same(group, new ConditionGroupAppearanceRow(group, null, false).Condition);
 			Assert.Same(group, Assert.IsType<ComplementCondition>(new ConditionGroupAppearanceRow(group, null, true).Condition).Condition);
-			Assert.IsType<TrueCondition>(new TrueConditionAppearanceRow().Condition);
+			TrueConditionAppearanceRow trueRow = new TrueConditionAppearanceRow();
+			trueRow.Operator = ConditionOperator.LessThan;
+			trueRow.IsCaseSensitive = trueRow.IsCaseSensitive;
+			Assert.IsType<TrueCondition>(trueRow.Condition);
 		}
 	}
 }

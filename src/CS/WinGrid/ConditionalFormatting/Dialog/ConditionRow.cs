@@ -99,12 +99,17 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
         {
             get
             {
-                return OperatorCondition.IsCaseSensitive;
+                OperatorCondition op = OperatorCondition;
+                if ( null == op )
+                    return true;
+
+                return op.IsCaseSensitive;
             }
             set
             {
-                if ( OperatorCondition.IsCaseSensitive != value )
-                    OperatorCondition.IsCaseSensitive = value;
+                OperatorCondition op = OperatorCondition;
+                if ( null != op && op.IsCaseSensitive != value )
+                    op.IsCaseSensitive = value;
             }
         }
 
@@ -143,8 +148,9 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
             }
             set 
             {
-                if ( OperatorCondition.ConditionOperator != value )
-                    OperatorCondition.ConditionOperator = value;
+                OperatorCondition op = OperatorCondition;
+                if ( null != op && op.ConditionOperator != value )
+                    op.ConditionOperator = value;
             }
         }
 
