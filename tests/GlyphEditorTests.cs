@@ -140,6 +140,7 @@ namespace Infragistics.Win.SupportDialogs.Tests
 				Ui.Field<UltraOptionSet>(form, "optCustom").CheckedIndex = 0;
 				Ui.Field<UltraButton>(form, "btnNext").PerformClick();
 				this.LoadFromFile(ImageEditor(form, UIElementButtonState.StateButtonDown));
+				Ui.Field<UltraTextEditor>(form, "txtWidth").Text = "0";
 				Ui.Field<UltraTextEditor>(form, "txtWidth").Text = "16";
 				Ui.Field<UltraTextEditor>(form, "txtHeight").Text = "16";
 				Ui.Field<UltraButton>(form, "btnFinish").PerformClick();

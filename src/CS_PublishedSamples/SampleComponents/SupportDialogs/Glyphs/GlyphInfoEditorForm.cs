@@ -902,6 +902,8 @@ namespace Infragistics.Win.SupportDialogs.Glyphs
             if (!Int32.TryParse(value, out height))
                 return;
 
+            if (width <= 0 || height <= 0)
+                return;
 
             this.GlyphSize = new Size(width, height);
         } 
