@@ -399,9 +399,9 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
             }
             set
             {
-                this.superCondition = value;
+                this.InitializeFromSuperCondition( value );
 
-                this.InitializeFromSuperCondition( this.superCondition );
+                this.superCondition = value;
             }
         }
 
