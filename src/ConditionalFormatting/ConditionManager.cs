@@ -1381,9 +1381,9 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
 		{
 			if (this.DetermineDropLocation(mouseLocation))
 			{
-				Rectangle vi = this.dragDropIndicatorManager.DropIndicatorRectangle;
+				Rectangle dropIndicatorRect = this.dragDropIndicatorManager.DropIndicatorRectangle;
 
-				if (this.lastDropInfo.DropIndicatorLocation != vi.Location || this.lastDropInfo.WidthOfRow != vi.Width || this.dragDropIndicatorManager.IsDropIndicatorVisible == false)
+				if (this.lastDropInfo.DropIndicatorLocation != dropIndicatorRect.Location || this.lastDropInfo.WidthOfRow != dropIndicatorRect.Width || this.dragDropIndicatorManager.IsDropIndicatorVisible == false)
 				{
 					Rectangle rc = new Rectangle(this.lastDropInfo.DropIndicatorLocation, new Size(this.lastDropInfo.WidthOfRow, 1));
 					this.dragDropIndicatorManager.ShowDropIndicator(rc, IndicatorAlignment.Bottom, Orientation.Horizontal);

@@ -863,8 +863,8 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
                              this.superCondition != null &&
                              this.superCondition.ChildConditions.Count == 0 )
                         {
-                            string tabKey1 = this.conditionsTabControl.SelectedTab == null ? string.Empty : this.conditionsTabControl.SelectedTab.Key;
-                            switch (tabKey1)
+                            string previousTabKey = this.conditionsTabControl.SelectedTab == null ? string.Empty : this.conditionsTabControl.SelectedTab.Key;
+                            switch (previousTabKey)
                             {
                                 case "ConditionGroup":
                                     // There are no children of the ConditionGroup we're transitioning from.  So, we don't need to copy anything.
@@ -876,7 +876,7 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
                                     // These types of conditions need to be children of a ConditionGroup so let's add a copy of the
                                     // one we're transitioning from as a child of the ConditionGroup we're transitioning to.
                                     SuperCondition superCondition = this.superCondition.Clone(false);
-                                    superCondition.ConditionType = Utilities.GetConditionTypeFromTabKey(tabKey1);
+                                    superCondition.ConditionType = Utilities.GetConditionTypeFromTabKey(previousTabKey);
                                     this.superCondition.ChildConditions.Add(superCondition);
                                     this.superCondition.ChildConditions.Add(new SuperCondition());
                                     this.superCondition.Expanded = true;

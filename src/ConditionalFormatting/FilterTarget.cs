@@ -66,11 +66,11 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
                 return false;
             }
 
-            Infragistics.Win.UltraWinGrid.RowCellAreaUIElement fillerElement = drawParams.Element as Infragistics.Win.UltraWinGrid.RowCellAreaUIElement;
+            Infragistics.Win.UltraWinGrid.RowCellAreaUIElement rowCellAreaElement = drawParams.Element as Infragistics.Win.UltraWinGrid.RowCellAreaUIElement;
 
-            if (fillerElement != null)
+            if (rowCellAreaElement != null)
             {
-                Infragistics.Win.UltraWinGrid.UltraGridRow row = fillerElement.Row;
+                Infragistics.Win.UltraWinGrid.UltraGridRow row = rowCellAreaElement.Row;
 
                 if (((SuperCondition)row.ListObject).ConditionType == ConditionType.ConditionGroup && row.Expanded && (row.HasChild()))
                 {

@@ -584,7 +584,7 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
 		private void ShowCustomStyleDialog()
 		{
 			string formulaText = string.Empty;
-			string filterValue = string.Empty;
+			string conditionTypeText = string.Empty;
 
 			// To allow column choices, search back up control hierarchy for the style selector owner and get its string representation
 			//
@@ -596,13 +596,13 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
 					if ( dialog != null)
 					{
 						formulaText = dialog.GetStringRepresentation();
-						filterValue = dialog.GetConditionType();
+						conditionTypeText = dialog.GetConditionType();
 						break;
 					}
 				}
 			}
 			
-			using( CustomStyleDialog dialog = new CustomStyleDialog(this.styleAppearancesManager, formulaText, filterValue) )
+			using( CustomStyleDialog dialog = new CustomStyleDialog(this.styleAppearancesManager, formulaText, conditionTypeText) )
 			{
 				DefaultStyle defaultStyle;
 				

@@ -831,7 +831,7 @@ namespace Infragistics.Win.SupportDialogs.FilterUIProvider
 
 			// Plain Equals conditions are only reflected in the tree when there is a single
 			// condition or the conditions are or'ed together.
-			bool operandListFilterBehaviorNone = colFilter.FilterConditions.Count == 1 
+			bool reflectPlainConditionsInTree = colFilter.FilterConditions.Count == 1 
 				|| FilterLogicalOperator.Or == colFilter.LogicalOperator;
 
 			List<FilterCondition> extraFC = new List<FilterCondition>( );
@@ -843,7 +843,7 @@ namespace Infragistics.Win.SupportDialogs.FilterUIProvider
 				if ( specialOperand != null && filterCondition.ComparisionOperator == FilterComparisionOperator.Equals )
 				{
 					noSpecialConditions = false;
-					operandListFilterBehaviorNone = false;
+					reflectPlainConditionsInTree = false;
 
 					DateHierarchyFilterOperand dateFilterOperand = specialOperand as DateHierarchyFilterOperand;
 
@@ -881,12 +881,12 @@ namespace Infragistics.Win.SupportDialogs.FilterUIProvider
 				}
 				else
 				{
-				    if ( operandListFilterBehaviorNone )
+				    if ( reflectPlainConditionsInTree )
 						extraFC.Add( filterCondition );
 				}
 			}
 
-			if ( operandListFilterBehaviorNone )
+			if ( reflectPlainConditionsInTree )
 			{
 				foreach ( FilterCondition filterCondition in extraFC )
 				{
@@ -2072,11 +2072,11 @@ namespace Infragistics.Win.SupportDialogs.FilterUIProvider
 				return;
 
             
-			CheckState os = parentNode.CheckedState;
+			CheckState parentState = parentNode.CheckedState;
 
 			foreach ( UltraTreeNode childNode in parentNode.Nodes )
 			{
-				childNode.CheckedState = os;
+				childNode.CheckedState = parentState;
 				SyncChildNodeCheckState( childNode );
 			}
 		}
@@ -2838,20 +2838,20 @@ namespace Infragistics.Win.SupportDialogs.FilterUIProvider
 
 			if ( buttonTool != null )
 			{
-				FilterButtonTool retVal = buttonTool.FilterButtonTool;
+				FilterButtonTool filterButtonTool = buttonTool.FilterButtonTool;
 
-				if ( null != retVal )
+				if ( null != filterButtonTool )
 				{
 					if ( null == lastColumnFilter )
 						return;
 
-					ButtonToolClickEventArgs args = new ButtonToolClickEventArgs( lastColumnFilter, retVal );
+					ButtonToolClickEventArgs args = new ButtonToolClickEventArgs( lastColumnFilter, filterButtonTool );
 					this.OnButtonToolClick( args );
 
 					if ( args.Handled )
 						return;
 
-					FilterOperandTool operandTool = retVal as FilterOperandTool;
+					FilterOperandTool operandTool = filterButtonTool as FilterOperandTool;
 
 					if ( operandTool != null )
 					{
@@ -2863,7 +2863,7 @@ namespace Infragistics.Win.SupportDialogs.FilterUIProvider
 					}
 					else
 					{
-						FilterCustomButtonTool customButtonTool = retVal as FilterCustomButtonTool;
+						FilterCustomButtonTool customButtonTool = filterButtonTool as FilterCustomButtonTool;
 
 						if ( customButtonTool != null )
 						{

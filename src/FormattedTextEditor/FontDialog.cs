@@ -813,7 +813,7 @@ namespace Infragistics.Win.SupportDialogs.FormattedTextEditor
 			this.Pack();
 		}
 
-		private string StipEndingPT( string s )
+		private string StripEndingPT( string s )
 		{
 			if ( s != null && s.EndsWith("pt" ) )
 			{
@@ -831,7 +831,7 @@ namespace Infragistics.Win.SupportDialogs.FormattedTextEditor
 			}
 
 			this.ufneName.Value = style.Appearance.FontData.Name;
-			this.cbSize.Value = StipEndingPT( style.FontSize.ToString() );
+			this.cbSize.Value = StripEndingPT( style.FontSize.ToString() );
 			this.cpForeColor.Value = style.Appearance.ForeColor;
 			this.cpBackColor.Value = style.Appearance.BackColor;
 

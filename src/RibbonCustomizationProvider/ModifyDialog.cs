@@ -313,20 +313,20 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
                         this.cmbPreferredToolSize.Value = t.RibbonCustomizedPreferredSize;
                         this.cmbMinSize.Value = t.RibbonCustomizedMinimumSize;
 
-                        object caption = t.RibbonCustomizedSmallImage;
+                        object smallImage = t.RibbonCustomizedSmallImage;
 
-                        if (caption != null)
+                        if (smallImage != null)
                         {
-                            strImgSmallKey = caption as string;
-                            imgSmall = caption as Image;
+                            strImgSmallKey = smallImage as string;
+                            imgSmall = smallImage as Image;
                         }
 
-                        object collapsedImg = t.RibbonCustomizedLargeImage;
+                        object largeImage = t.RibbonCustomizedLargeImage;
 
-                        if (collapsedImg != null)
+                        if (largeImage != null)
                         {
-                            strImgLargeKey = collapsedImg as string;
-                            imgLarge = collapsedImg as Image;
+                            strImgLargeKey = largeImage as string;
+                            imgLarge = largeImage as Image;
                         }
 
                         this.tbCaption.Text = t.CaptionResolved;
@@ -341,12 +341,12 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
 
                         this.cmbPreferredToolSize.Value = RibbonToolSize.Default;
 
-                        object caption = t.RibbonCustomizedImage;
+                        object image = t.RibbonCustomizedImage;
 
-                        if (caption != null)
+                        if (image != null)
                         {
-                            strImgSmallKey = caption as string;
-                            imgSmall = caption as Image;
+                            strImgSmallKey = image as string;
+                            imgSmall = image as Image;
                         }
 
                         break;

@@ -108,7 +108,7 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
 						{
 							PopupRibbonGroupTool toolGroup = (PopupRibbonGroupTool)toolNode.Tool;
 
-							RibbonGroup groupToRemove = toolGroup.Group.UnderlyingGroup;
+							RibbonGroup underlyingGroup = toolGroup.Group.UnderlyingGroup;
 
 							stockItem = toolNode.IsStockItem;
 
@@ -133,7 +133,7 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
 										insertIndex--;
 								}
 
-								groupToRemove.InsertIntoQuickAccessToolbar( insertIndex );
+								underlyingGroup.InsertIntoQuickAccessToolbar( insertIndex );
 							}
 							finally
 							{

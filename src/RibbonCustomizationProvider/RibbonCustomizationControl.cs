@@ -470,10 +470,10 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
                             return null;
 
                         // Test if destination is valid.
-                        RibbonGroupNode tool = Utilities.FindNodeOfType(nodeBeingPositioned, RibbonItemTreeNodeType.RibbonGroupNode) as RibbonGroupNode;
+                        RibbonGroupNode oldGroupNode = Utilities.FindNodeOfType(nodeBeingPositioned, RibbonItemTreeNodeType.RibbonGroupNode) as RibbonGroupNode;
                         RibbonGroupNode newGroupNode = Utilities.FindNodeOfType(dropNode, RibbonItemTreeNodeType.RibbonGroupNode) as RibbonGroupNode;
 
-                        if (newGroupNode == null || (tool != newGroupNode && newGroupNode.IsAllowed(StockItemModificationOption.AllowGroupAddTools) == false))
+                        if (newGroupNode == null || (oldGroupNode != newGroupNode && newGroupNode.IsAllowed(StockItemModificationOption.AllowGroupAddTools) == false))
                             return null;
 
                         if (dropToolNode != null)

@@ -219,7 +219,7 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
             UIElementButtonState state = this.State;
             UltraTreeNode node = this.Node;
 
-            UIElementsCollection childElemnts = this.ChildElements;
+            UIElementsCollection oldChildElements = this.ChildElements;
 
             this.childElementsCollection = null;
 
@@ -253,7 +253,7 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
                 return;
             }
 
-            bool modifyStyleOpts = this.IsOnLayoutView && this.IsMovable 
+            bool showGrabHandle = this.IsOnLayoutView && this.IsMovable 
                 && this.IsReadOnly == false 
                 && (nodeType == RibbonItemTreeNodeType.RibbonTabNode 
                 || ((nodeType == RibbonItemTreeNodeType.RibbonGroupNode || nodeType == RibbonItemTreeNodeType.ToolNode) 
@@ -263,9 +263,9 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
 
             int startingIndent = CanBeModified(nodeType) ? RibbonCustomizerTreeNodeUIElement.GRABHANDLE_WIDTH : 0;
 
-            if (modifyStyleOpts)
+            if (showGrabHandle)
             {
-                GrabHandleUIElement grab = ExtractExistingElement(childElemnts, typeof(GrabHandleUIElement), true) as GrabHandleUIElement;
+                GrabHandleUIElement grab = ExtractExistingElement(oldChildElements, typeof(GrabHandleUIElement), true) as GrabHandleUIElement;
 
                 if (grab == null)
                 {
@@ -292,7 +292,7 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
 
             #region Indentation Area
 
-            Infragistics.Win.UltraWinTree.PreNodeAreaUIElement preNodeArea = ExtractExistingElement(childElemnts, typeof(Infragistics.Win.UltraWinTree.PreNodeAreaUIElement), true) as Infragistics.Win.UltraWinTree.PreNodeAreaUIElement;
+            Infragistics.Win.UltraWinTree.PreNodeAreaUIElement preNodeArea = ExtractExistingElement(oldChildElements, typeof(Infragistics.Win.UltraWinTree.PreNodeAreaUIElement), true) as Infragistics.Win.UltraWinTree.PreNodeAreaUIElement;
 
             if (preNodeArea == null)
             {
@@ -318,7 +318,7 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
             Image image;
             Size imageSize = this.GetImageFromNode(out image);
 
-            ImageUIElement imageElem = ExtractExistingElement(childElemnts, typeof(ImageUIElement), true) as ImageUIElement;
+            ImageUIElement imageElem = ExtractExistingElement(oldChildElements, typeof(ImageUIElement), true) as ImageUIElement;
 
             if (imageElem == null)
             {
@@ -373,7 +373,7 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
                         popupImage = this.Node.CustomizationControl.PopupArrowImageFromResource;
                     }
 
-                    ImageUIElement popupElem = ExtractExistingElement(childElemnts, typeof(ImageUIElement), true) as ImageUIElement;
+                    ImageUIElement popupElem = ExtractExistingElement(oldChildElements, typeof(ImageUIElement), true) as ImageUIElement;
 
                     if (popupElem == null)
                     {
@@ -471,7 +471,7 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
             #endregion Modify Button
             #region Text
 
-            TextUIElement textElem = ExtractExistingElement(childElemnts, typeof(TextUIElement), true) as TextUIElement;
+            TextUIElement textElem = ExtractExistingElement(oldChildElements, typeof(TextUIElement), true) as TextUIElement;
 
             if (textElem == null)
             {
@@ -654,26 +654,26 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
 
                     bool applicationMenuState = tool.OwnerIsApplicationMenuAreaBase;
 
-                    FileMenuStyle foms = Utilities.ResolveFileMenuStyle(manager);
+                    FileMenuStyle fileMenuStyle = Utilities.ResolveFileMenuStyle(manager);
 
                     DefaultableBoolean oldValue = manager.MenuSettings.UseLargeImages;
                     DefaultableBoolean oldToolbarValue = manager.ToolbarSettings.UseLargeImages;
-                    DefaultableBoolean oldQatValue = DefaultableBoolean.Default;
-                    DefaultableBoolean oldPopupValue = DefaultableBoolean.Default;
+                    DefaultableBoolean oldAppMenuLeftValue = DefaultableBoolean.Default;
+                    DefaultableBoolean oldAppMenuRightValue = DefaultableBoolean.Default;
 
                     try
                     {
                         if (applicationMenuState)
                         {
-                            switch (foms)
+                            switch (fileMenuStyle)
                             {
                                 case FileMenuStyle.ListFile:
-                                    oldQatValue = manager.Ribbon.ApplicationMenu2010.NavigationMenu.Settings.UseLargeImages;
+                                    oldAppMenuLeftValue = manager.Ribbon.ApplicationMenu2010.NavigationMenu.Settings.UseLargeImages;
                                     manager.Ribbon.ApplicationMenu2010.NavigationMenu.Settings.UseLargeImages = DefaultableBoolean.False;
                                     break;
                                 case FileMenuStyle.TwoPane:
-                                    oldQatValue = manager.Ribbon.ApplicationMenu.ToolAreaLeft.Settings.UseLargeImages;
-                                    oldPopupValue = manager.Ribbon.ApplicationMenu.ToolAreaRight.Settings.UseLargeImages;
+                                    oldAppMenuLeftValue = manager.Ribbon.ApplicationMenu.ToolAreaLeft.Settings.UseLargeImages;
+                                    oldAppMenuRightValue = manager.Ribbon.ApplicationMenu.ToolAreaRight.Settings.UseLargeImages;
                                     manager.Ribbon.ApplicationMenu.ToolAreaLeft.Settings.UseLargeImages = DefaultableBoolean.False;
                                     manager.Ribbon.ApplicationMenu.ToolAreaRight.Settings.UseLargeImages = DefaultableBoolean.False;
                                     break;
@@ -696,14 +696,14 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
                     {
                         if (applicationMenuState)
                         {
-                            switch (foms)
+                            switch (fileMenuStyle)
                             {
                                 case FileMenuStyle.ListFile:
-                                    manager.Ribbon.ApplicationMenu2010.NavigationMenu.Settings.UseLargeImages = oldQatValue;
+                                    manager.Ribbon.ApplicationMenu2010.NavigationMenu.Settings.UseLargeImages = oldAppMenuLeftValue;
                                     break;
                                 case FileMenuStyle.TwoPane:
-                                    manager.Ribbon.ApplicationMenu.ToolAreaLeft.Settings.UseLargeImages = oldQatValue;
-                                    manager.Ribbon.ApplicationMenu.ToolAreaRight.Settings.UseLargeImages = oldPopupValue;
+                                    manager.Ribbon.ApplicationMenu.ToolAreaLeft.Settings.UseLargeImages = oldAppMenuLeftValue;
+                                    manager.Ribbon.ApplicationMenu.ToolAreaRight.Settings.UseLargeImages = oldAppMenuRightValue;
                                     break;
                             }
                         }
