@@ -393,8 +393,7 @@ namespace Infragistics.Win.SupportDialogs
 				}
 			}
 
-            AppStyleProperty[] retval = propArray.ToArray();
-            return retval;
+            return propArray.ToArray();
 		}
 
 		private static object[] GetCustomPropertiesInfo()
@@ -443,8 +442,7 @@ namespace Infragistics.Win.SupportDialogs
 
 		internal static string GetCustomPropertyName(StyleUtils.CustomProperty prop)
 		{
-			string[] propNames = StyleUtils.GetCustomPropertyNames();
-			return propNames[(int)prop];
+			return StyleUtils.GetCustomPropertyNames()[(int)prop];
 		}
 
 		private static string[] GetCustomPropertyNames()

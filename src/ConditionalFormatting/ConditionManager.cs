@@ -390,8 +390,7 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
 			{
 				if (foreColor.Equals(prevForeColor))
 				{
-					Image img = this.colorizedImageDictionary[colorizedImageType];
-					return img.Clone() as Image;
+					return this.colorizedImageDictionary[colorizedImageType].Clone() as Image;
 				}
 				else
 				{

@@ -742,8 +742,7 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
 		{
 			get 
 			{
-				Infragistics.Win.CalcEngine.ReferenceNode refNode = new Infragistics.Win.CalcEngine.ReferenceNode(this.condition.ReferenceProvider, null, true);				
-				return refNode;
+				return new Infragistics.Win.CalcEngine.ReferenceNode(this.condition.ReferenceProvider, null, true);
 			}
 		} 
 
@@ -997,8 +996,7 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
 			}
             set
             {
-                LogicalOperator op = value ? LogicalOperator.And : LogicalOperator.Or;
-                this.CombineOperator = op;
+                this.CombineOperator = value ? LogicalOperator.And : LogicalOperator.Or;
             }
 		}
 		#endregion ApplyAllMatchingConditions

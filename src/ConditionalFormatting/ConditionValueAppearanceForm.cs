@@ -125,7 +125,7 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
 			conditionValueAppearance =
 				( column.ValueBasedAppearance == null ) ?
 				null :
-				( ConditionValueAppearance )( ( ICloneable )column.ValueBasedAppearance ).Clone( );
+				( ConditionValueAppearance )column.ValueBasedAppearance.Clone( );
 
 			// Initialize the conditions portion of the UI
 			this.MainConditionGroupControl.Initialize( conditionManager, null );

@@ -450,7 +450,7 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
         #region GetNextDefaultStyle
         internal AppearanceBase GetNextDefaultStyle()
         {
-            StyleAppearancesManager.LastAssignedDefaultStyle = (DefaultStyle)StyleAppearancesManager.LastAssignedDefaultStyle + 1;
+            StyleAppearancesManager.LastAssignedDefaultStyle = StyleAppearancesManager.LastAssignedDefaultStyle + 1;
 
             if ((int)StyleAppearancesManager.LastAssignedDefaultStyle > 23)
             {

@@ -1402,8 +1402,7 @@ namespace Infragistics.Win.SupportDialogs.FilterUIProvider
 			{
 				for ( int i = this.lastShownFilters.Count - 1; i >= 0; i-- )
 				{
-					FilterTool tool = this.lastShownFilters[i];
-					tool.Dispose( );
+					this.lastShownFilters[i].Dispose( );
 				}
 
 				this.lastShownFilters.Clear( );
@@ -2656,8 +2655,7 @@ namespace Infragistics.Win.SupportDialogs.FilterUIProvider
 		{
 			get
 			{
-				FilterUIProviderViewStyle viewStyleVal = this.ViewStyleResolved;
-				switch ( viewStyleVal )
+				switch ( this.ViewStyleResolved )
 				{
 					case FilterUIProviderViewStyle.Office2000:
 						return Infragistics.Win.UltraWinToolbars.ToolbarStyle.Office2000;
@@ -2748,9 +2746,7 @@ namespace Infragistics.Win.SupportDialogs.FilterUIProvider
 		{
 			get
 			{
-				FilterUIProviderViewStyle viewStyleVal = this.ViewStyleResolved;
-
-				if ( viewStyleVal == FilterUIProviderViewStyle.Vista )
+				if ( this.ViewStyleResolved == FilterUIProviderViewStyle.Vista )
 					return Infragistics.Win.UltraWinTree.UltraTreeDisplayStyle.WindowsVista;
 
                 return Infragistics.Win.UltraWinTree.UltraTreeDisplayStyle.Standard;
@@ -4014,22 +4010,22 @@ namespace Infragistics.Win.SupportDialogs.FilterUIProvider
 							// loop up until we find an item that isn't disabled
 							int i = this.Index - 1;
 
-							tool = (ToolBase)this.ParentCollection[ i ];
+							tool = this.ParentCollection[ i ];
 
 							while ( !tool.EnabledResolved && i > 0 ) 
 							{
-								tool = (ToolBase)this.ParentCollection[--i];
+								tool = this.ParentCollection[--i];
 							}
 						}
 						else if ( Keys.Down == keyCode )
 						{
 							// loop from the top until we find an item that isn't disabled
 							int i = 0;
-							tool = (ToolBase)this.ParentCollection[i];
+							tool = this.ParentCollection[i];
 
 							while ( !tool.EnabledResolved && i < this.Index )
 							{
-								tool = (ToolBase)this.ParentCollection[++i];
+								tool = this.ParentCollection[++i];
 							}
 						}
 
@@ -4420,7 +4416,7 @@ namespace Infragistics.Win.SupportDialogs.FilterUIProvider
 									if ( previousIndex == index )
 										return;
 
-									targetTool = tools[previousIndex] as ToolBase;
+									targetTool = tools[previousIndex];
 
 								} while( ! targetTool.EnabledResolved );
 
@@ -4469,7 +4465,7 @@ namespace Infragistics.Win.SupportDialogs.FilterUIProvider
 									if ( nextIndex == index )
 										return;
 
-									targetTool = tools[nextIndex] as ToolBase;
+									targetTool = tools[nextIndex];
 
 								} while( ! targetTool.EnabledResolved );
 

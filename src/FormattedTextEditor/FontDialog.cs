@@ -693,8 +693,7 @@ namespace Infragistics.Win.SupportDialogs.FormattedTextEditor
 
 		internal void InitializeWithSourceEditor( FormattedLinkEditor linkEditor )
 		{
-			UltraFormattedLinkLabel previewLabel = this.lblPreview;
-			Design.DesignerUtilities.InitializePreviewLabel( previewLabel, linkEditor );
+			Design.DesignerUtilities.InitializePreviewLabel( this.lblPreview, linkEditor );
 		}
 
 		private void InitializeWithResourceStrings()

@@ -739,7 +739,7 @@ namespace Infragistics.Win.SupportDialogs.FormattedTextEditor
 			this.modified = true;
 
 			// preview current URL
-			string imgURL = this.txtURL.Text as string;
+			string imgURL = this.txtURL.Text;
 			Image img = null;
 			if(imgURL != null && imgURL.Length > 0)
 				img = Infragistics.Win.FormattedLinkLabel.ParsedFormattedTextValue.ImageFromURI(this.ResolveURL(imgURL), out System.Exception exception);
@@ -797,10 +797,9 @@ namespace Infragistics.Win.SupportDialogs.FormattedTextEditor
 
 			if(embed && this.editorBeingEdited != null && this.editorBeingEdited.EditInfo != null)
 			{
-				Image img = this.lastImg;
 				try
 				{
-					output.Append( string.Format( "data=\"{0}\"", this.editorBeingEdited.EditInfo.EncodeImage( img ) ) );
+					output.Append( string.Format( "data=\"{0}\"", this.editorBeingEdited.EditInfo.EncodeImage( this.lastImg ) ) );
 				}
 				catch(System.Exception exception)
 				{
@@ -878,7 +877,7 @@ namespace Infragistics.Win.SupportDialogs.FormattedTextEditor
 					{
 						if (this.lblPreview != null)
 						{
-							url = this.lblPreview.BaseURL as string;
+							url = this.lblPreview.BaseURL;
 						}
 					}
 					return url;

@@ -320,9 +320,7 @@ namespace Infragistics.Win.SupportDialogs.Glyphs
 
 		private void ultraToolbarsManager1_ToolClick(object sender, ToolClickEventArgs e)
 		{
-			string toolName = e.Tool.Key;
-
-			switch (toolName)
+			switch (e.Tool.Key)
 			{
 				case "Load From File...":
 					this.ShowFileOpenDialog();

@@ -840,8 +840,7 @@ namespace Infragistics.Win.SupportDialogs.Glyphs
         {
             GlyphImageEditor glyphImageEditor = sender as GlyphImageEditor;
 
-            UIElementButtonState uiElementButtonState = glyphImageEditor.ButtonState;
-            this.OriginalImages[uiElementButtonState] = glyphImageEditor.Image;
+            this.OriginalImages[glyphImageEditor.ButtonState] = glyphImageEditor.Image;
 
             this.UpdatePreview();
         }

@@ -50,17 +50,15 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
 			borderRect.Width -= 2;
 			borderRect.Height -= 4;
 
-			System.Drawing.Image imgAsAppstyle;
+			System.Drawing.Image image;
 
 			if ( drawParams.AppearanceData.HasPropertyBeenSet( AppearancePropFlags.Image ) )
-				imgAsAppstyle = drawParams.AppearanceData.Image as System.Drawing.Image;
+				image = drawParams.AppearanceData.Image as System.Drawing.Image;
 			else
-				imgAsAppstyle = this.ImageFromResource;
+				image = this.ImageFromResource;
 
-			if ( null != imgAsAppstyle )
+			if ( null != image )
 			{
-				System.Drawing.Image image = imgAsAppstyle;
-
 				// Draw the grab handle image tiled when it is shorter than the available height.
 				// ====
 				if ( image.Height < borderRect.Height )

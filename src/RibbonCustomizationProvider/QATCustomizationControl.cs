@@ -100,8 +100,6 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
 					case RibbonItemTreeNodeType.ToolNode:
 						ToolNode toolNode = (ToolNode)dragNode;
 
-						var itemKey = toolNode.ItemKey;
-						
 						bool stockItem = false;
 
 						if ( toolNode.Tool is PopupRibbonGroupTool )

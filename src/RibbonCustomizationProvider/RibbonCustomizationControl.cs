@@ -341,8 +341,7 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
         {
             bool allowDuplicates = dragNode != null && dragNode.RibbonItemNodeType != RibbonItemTreeNodeType.ToolNode;
 
-            bool validPosition = this.FindPositionInfo(dragNode, dropNode, allowDuplicates, false) != null;
-            return validPosition;
+            return this.FindPositionInfo(dragNode, dropNode, allowDuplicates, false) != null;
         }
 
         internal override RibbonItemNodePositionInfo FindPositionInfo(RibbonItemTreeNodeBase nodeBeingPositioned, RibbonItemTreeNodeBase dropNode, bool allowDuplicates, bool topHalfOfNode)

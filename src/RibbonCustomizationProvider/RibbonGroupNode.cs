@@ -183,8 +183,7 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
 		{
 			get
 			{
-				RibbonGroup group = this.Context as RibbonGroup;
-				return group;
+				return this.Context as RibbonGroup;
 			}
 		}
 		#endregion // Group

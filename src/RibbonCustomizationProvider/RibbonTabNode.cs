@@ -191,8 +191,7 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
 		{
 			get
 			{
-				RibbonTab tab = this.Context as RibbonTab;
-				return tab;
+				return this.Context as RibbonTab;
 			}
 		}
 		#endregion // Tab

@@ -233,9 +233,7 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
                 case RibbonItemAction.Modify:
                     using (ModifyDialog md = new ModifyDialog(this))
                     {
-                        DialogResult dr = md.ShowDialog();
-
-                        if (DialogResult.OK == dr)
+                        if (DialogResult.OK == md.ShowDialog())
                         {
                             ToolBase t = this.Tool;
                             this.Text = t.CustomizedCaption = md.Caption;
