@@ -369,7 +369,7 @@ namespace Infragistics.Win.SupportDialogs
 			object[] data = StyleUtils.GetCustomPropertiesInfo();
             List<AppStyleProperty> propArray = new List<AppStyleProperty>();
 
-			int step = 7;
+			int step = STEP;
 			for (int i = 0; i < data.Length; i += step)
 			{
 				StyleUtils.ComponentType compType = (StyleUtils.ComponentType)data[i + 5];
@@ -398,44 +398,44 @@ namespace Infragistics.Win.SupportDialogs
 
 		private static object[] GetCustomPropertiesInfo()
 		{
-			object[] data = new object[7 * ((int)StyleUtils.CustomProperty.LastValue + 1)];
+			object[] data = new object[STEP * ((int)StyleUtils.CustomProperty.LastValue + 1)];
 
-			data[(7 * (int)StyleUtils.CustomProperty.ShowOkCancel) + 0] = "ShowOkCancel";
-			data[(7 * (int)StyleUtils.CustomProperty.ShowOkCancel) + 1] = typeof(bool);
-			data[(7 * (int)StyleUtils.CustomProperty.ShowOkCancel) + 2] = true;
-			data[(7 * (int)StyleUtils.CustomProperty.ShowOkCancel) + 5] = StyleUtils.ComponentType.UltraGridFilterUIProvider;
-			data[(7 * (int)StyleUtils.CustomProperty.ShowOkCancel) + 6] = "FilterUIProviderButtonSettings_P_ShowOkCancel";
+			data[(STEP * (int)StyleUtils.CustomProperty.ShowOkCancel) + 0] = "ShowOkCancel";
+			data[(STEP * (int)StyleUtils.CustomProperty.ShowOkCancel) + 1] = typeof(bool);
+			data[(STEP * (int)StyleUtils.CustomProperty.ShowOkCancel) + 2] = true;
+			data[(STEP * (int)StyleUtils.CustomProperty.ShowOkCancel) + 5] = StyleUtils.ComponentType.UltraGridFilterUIProvider;
+			data[(STEP * (int)StyleUtils.CustomProperty.ShowOkCancel) + 6] = "FilterUIProviderButtonSettings_P_ShowOkCancel";
 
-			data[(7 * (int)StyleUtils.CustomProperty.ViewStyle) + 0] = "ViewStyle";
-			data[(7 * (int)StyleUtils.CustomProperty.ViewStyle) + 1] = typeof(Win.SupportDialogs.FilterUIProvider.FilterUIProviderViewStyle);
-			data[(7 * (int)StyleUtils.CustomProperty.ViewStyle) + 2] = FilterUIProvider.FilterUIProviderViewStyle.Default;
-			data[(7 * (int)StyleUtils.CustomProperty.ViewStyle) + 5] = StyleUtils.ComponentType.UltraGridFilterUIProvider;
-			data[(7 * (int)StyleUtils.CustomProperty.ViewStyle) + 6] = "FilterUIProvider_P_ViewStyle";
+			data[(STEP * (int)StyleUtils.CustomProperty.ViewStyle) + 0] = "ViewStyle";
+			data[(STEP * (int)StyleUtils.CustomProperty.ViewStyle) + 1] = typeof(Win.SupportDialogs.FilterUIProvider.FilterUIProviderViewStyle);
+			data[(STEP * (int)StyleUtils.CustomProperty.ViewStyle) + 2] = FilterUIProvider.FilterUIProviderViewStyle.Default;
+			data[(STEP * (int)StyleUtils.CustomProperty.ViewStyle) + 5] = StyleUtils.ComponentType.UltraGridFilterUIProvider;
+			data[(STEP * (int)StyleUtils.CustomProperty.ViewStyle) + 6] = "FilterUIProvider_P_ViewStyle";
 
-			data[(7 * (int)StyleUtils.CustomProperty.AddButtonImage) + 0] = "AddButtonImage";
-			data[(7 * (int)StyleUtils.CustomProperty.AddButtonImage) + 1] = typeof(Image);
-			data[(7 * (int)StyleUtils.CustomProperty.AddButtonImage) + 5] = StyleUtils.ComponentType.UltraRibbonCustomizationProvider;
-			data[(7 * (int)StyleUtils.CustomProperty.AddButtonImage) + 6] = "CustomizationControlBase_P_AddButtonImage";
+			data[(STEP * (int)StyleUtils.CustomProperty.AddButtonImage) + 0] = "AddButtonImage";
+			data[(STEP * (int)StyleUtils.CustomProperty.AddButtonImage) + 1] = typeof(Image);
+			data[(STEP * (int)StyleUtils.CustomProperty.AddButtonImage) + 5] = StyleUtils.ComponentType.UltraRibbonCustomizationProvider;
+			data[(STEP * (int)StyleUtils.CustomProperty.AddButtonImage) + 6] = "CustomizationControlBase_P_AddButtonImage";
 
-			data[(7 * (int)StyleUtils.CustomProperty.MoveUpButtonImage) + 0] = "MoveUpButtonImage";
-			data[(7 * (int)StyleUtils.CustomProperty.MoveUpButtonImage) + 1] = typeof(Image);
-			data[(7 * (int)StyleUtils.CustomProperty.MoveUpButtonImage) + 5] = StyleUtils.ComponentType.UltraRibbonCustomizationProvider;
-			data[(7 * (int)StyleUtils.CustomProperty.MoveUpButtonImage) + 6] = "CustomizationControlBase_P_MoveUpButtonImage";
+			data[(STEP * (int)StyleUtils.CustomProperty.MoveUpButtonImage) + 0] = "MoveUpButtonImage";
+			data[(STEP * (int)StyleUtils.CustomProperty.MoveUpButtonImage) + 1] = typeof(Image);
+			data[(STEP * (int)StyleUtils.CustomProperty.MoveUpButtonImage) + 5] = StyleUtils.ComponentType.UltraRibbonCustomizationProvider;
+			data[(STEP * (int)StyleUtils.CustomProperty.MoveUpButtonImage) + 6] = "CustomizationControlBase_P_MoveUpButtonImage";
 
-			data[(7 * (int)StyleUtils.CustomProperty.MoveDownButtonImage) + 0] = "MoveDownButtonImage";
-			data[(7 * (int)StyleUtils.CustomProperty.MoveDownButtonImage) + 1] = typeof(Image);
-			data[(7 * (int)StyleUtils.CustomProperty.MoveDownButtonImage) + 5] = StyleUtils.ComponentType.UltraRibbonCustomizationProvider;
-			data[(7 * (int)StyleUtils.CustomProperty.MoveDownButtonImage) + 6] = "CustomizationControlBase_P_MoveDownButtonImage";
+			data[(STEP * (int)StyleUtils.CustomProperty.MoveDownButtonImage) + 0] = "MoveDownButtonImage";
+			data[(STEP * (int)StyleUtils.CustomProperty.MoveDownButtonImage) + 1] = typeof(Image);
+			data[(STEP * (int)StyleUtils.CustomProperty.MoveDownButtonImage) + 5] = StyleUtils.ComponentType.UltraRibbonCustomizationProvider;
+			data[(STEP * (int)StyleUtils.CustomProperty.MoveDownButtonImage) + 6] = "CustomizationControlBase_P_MoveDownButtonImage";
 
-			data[(7 * (int)StyleUtils.CustomProperty.HeaderImage) + 0] = "HeaderImage";
-			data[(7 * (int)StyleUtils.CustomProperty.HeaderImage) + 1] = typeof(Image);
-			data[(7 * (int)StyleUtils.CustomProperty.HeaderImage) + 5] = StyleUtils.ComponentType.UltraRibbonCustomizationProvider;
-			data[(7 * (int)StyleUtils.CustomProperty.HeaderImage) + 6] = "CustomizationControlBase_P_HeaderImage";
+			data[(STEP * (int)StyleUtils.CustomProperty.HeaderImage) + 0] = "HeaderImage";
+			data[(STEP * (int)StyleUtils.CustomProperty.HeaderImage) + 1] = typeof(Image);
+			data[(STEP * (int)StyleUtils.CustomProperty.HeaderImage) + 5] = StyleUtils.ComponentType.UltraRibbonCustomizationProvider;
+			data[(STEP * (int)StyleUtils.CustomProperty.HeaderImage) + 6] = "CustomizationControlBase_P_HeaderImage";
 
-			data[(7 * (int)StyleUtils.CustomProperty.NewTabButtonImage) + 0] = "NewTabButtonImage";
-			data[(7 * (int)StyleUtils.CustomProperty.NewTabButtonImage) + 1] = typeof(Image);
-			data[(7 * (int)StyleUtils.CustomProperty.NewTabButtonImage) + 5] = StyleUtils.ComponentType.UltraRibbonCustomizationProvider;
-			data[(7 * (int)StyleUtils.CustomProperty.NewTabButtonImage) + 6] = "CustomizationControlBase_P_NewTabButtonImage";
+			data[(STEP * (int)StyleUtils.CustomProperty.NewTabButtonImage) + 0] = "NewTabButtonImage";
+			data[(STEP * (int)StyleUtils.CustomProperty.NewTabButtonImage) + 1] = typeof(Image);
+			data[(STEP * (int)StyleUtils.CustomProperty.NewTabButtonImage) + 5] = StyleUtils.ComponentType.UltraRibbonCustomizationProvider;
+			data[(STEP * (int)StyleUtils.CustomProperty.NewTabButtonImage) + 6] = "CustomizationControlBase_P_NewTabButtonImage";
 
 			return data;
 		}
@@ -450,7 +450,7 @@ namespace Infragistics.Win.SupportDialogs
 			if (StyleUtils.cachedCustomPropertyNames != null)
 				return StyleUtils.cachedCustomPropertyNames;
 			object[] data = StyleUtils.GetCustomPropertiesInfo();
-			int step = 7;
+			int step = STEP;
 
 			string[] names = new string[data.Length / step];
 			for (int i = 0; i < data.Length; i += step)
@@ -480,16 +480,16 @@ namespace Infragistics.Win.SupportDialogs
 
 		internal static void GetRolesHelper(out string[] roleNames, out UIRoleDefinition[] roleDefs, bool getRoleNames, bool getRoleDefs)
 		{
-			int step = 5;
+			int step = ROLES_STEP;
 			List<UIRoleDefinition> roleDefList = (getRoleDefs ? new List<UIRoleDefinition>() : null);
 			List<string> roleNameList = (getRoleNames ? new List<string>() : null);
 
 			for (int i = 0; i < StyleUtils.ROLES.Length; i += step)
 			{
-				string name = (string)StyleUtils.ROLES[i + 1];
-				string derivedRole = (string)StyleUtils.ROLES[i + 2];
-				RoleState[] states = (RoleState[])StyleUtils.ROLES[i + 3];
-				SupportedRoleProperties supportedProps = (SupportedRoleProperties)StyleUtils.ROLES[i + 4];
+				string name = (string)StyleUtils.ROLES[i + ROLES_ROLE_NAME];
+				string derivedRole = (string)StyleUtils.ROLES[i + ROLES_BASE_ROLE_NAME];
+				RoleState[] states = (RoleState[])StyleUtils.ROLES[i + ROLES_STATES];
+				SupportedRoleProperties supportedProps = (SupportedRoleProperties)StyleUtils.ROLES[i + ROLES_SUPPORTED_PROPS];
 
 				RoleState unionedStates = 0;
 				for (int j = 0; j < states.Length; j++)
@@ -507,13 +507,13 @@ namespace Infragistics.Win.SupportDialogs
 
         internal static string[] GetSortedRoleNamesForCaching()
         {
-            int step = 5;
+            int step = ROLES_STEP;
             string[] names = new string[StyleUtils.ROLES.Length / step];
 
             for (int i = 0; i < StyleUtils.ROLES.Length; i += step)
             {
-                int role = (int)(StyleUtils.Role)StyleUtils.ROLES[i];
-                string name = (string)StyleUtils.ROLES[i + 1];
+                int role = (int)(StyleUtils.Role)StyleUtils.ROLES[i + ROLES_ROLE_ENUM];
+                string name = (string)StyleUtils.ROLES[i + ROLES_ROLE_NAME];
 
                 if (role >= 0 && role < names.Length && null == names[role])
                     names[role] = name;

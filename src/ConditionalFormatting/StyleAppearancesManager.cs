@@ -452,7 +452,7 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
         {
             StyleAppearancesManager.LastAssignedDefaultStyle = StyleAppearancesManager.LastAssignedDefaultStyle + 1;
 
-            if ((int)StyleAppearancesManager.LastAssignedDefaultStyle > 23)
+            if (StyleAppearancesManager.LastAssignedDefaultStyle > DefaultStyle.Style24)
             {
                 StyleAppearancesManager.LastAssignedDefaultStyle = DefaultStyle.Style01;
             }

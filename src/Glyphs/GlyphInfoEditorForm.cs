@@ -363,9 +363,9 @@ namespace Infragistics.Win.SupportDialogs.Glyphs
 
         internal static CheckState GetCheckState(UIElementButtonState uiElementButtonState)
         {
-            if (16 == (((int)uiElementButtonState) & 16))
+            if (UIElementButtonState.Indeterminate == (uiElementButtonState & UIElementButtonState.Indeterminate))
                 return CheckState.Indeterminate;
-            if (8 == (((int)uiElementButtonState) & 8))
+            if (UIElementButtonState.StateButtonDown == (uiElementButtonState & UIElementButtonState.StateButtonDown))
                 return CheckState.Checked;
             return CheckState.Unchecked;
         }
@@ -435,13 +435,13 @@ namespace Infragistics.Win.SupportDialogs.Glyphs
 
         internal static VisualState GetVisualState(UIElementButtonState uiElementButtonState)
         {
-            if (3 == (((int)uiElementButtonState) & 3))
+            if (UIElementButtonState.MouseDownAndOver == (uiElementButtonState & UIElementButtonState.MouseDownAndOver))
                 return VisualState.MouseDownAndOver;
-            if (1 == (((int)uiElementButtonState) & 1))
+            if (UIElementButtonState.MouseDown == (uiElementButtonState & UIElementButtonState.MouseDown))
                 return VisualState.MouseDown;
-            if (2 == (((int)uiElementButtonState) & 2))
+            if (UIElementButtonState.MouseOver == (uiElementButtonState & UIElementButtonState.MouseOver))
                 return VisualState.MouseOver;
-            if (4 == (((int)uiElementButtonState) & 4))
+            if (UIElementButtonState.Disabled == (uiElementButtonState & UIElementButtonState.Disabled))
                 return VisualState.Disabled;
             return VisualState.Normal;
         }
