@@ -1001,7 +1001,7 @@ namespace Infragistics.Win.SupportDialogs.ConditionalFormatting
 				!this.isCalcManagerPresent &&
 				this.displayWarningsWhenNoCalcManagerPresent )
 			{
-				// Display the ConditionID required ToolTip
+				// Display the CalcManager required ToolTip
 				this.EditingConditionRowControl.ShowCalcManagerRequiredToolTip( );
 			}
 		}
