@@ -686,11 +686,6 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
                         }
 
                         tool.ResolveAppearance(ref appData, ref flags);
-
-                        if (tool.UnderlyingTool != null)
-                            manager = tool.UnderlyingTool.ToolbarsManager;
-                        else
-                            manager = tool.ToolbarsManager;
                     }
                     finally
                     {
@@ -713,6 +708,11 @@ namespace Infragistics.Win.SupportDialogs.RibbonCustomizationProvider
                             manager.ToolbarSettings.UseLargeImages = oldToolbarValue;
                         }
                     }
+
+                    if (tool.UnderlyingTool != null)
+                        manager = tool.UnderlyingTool.ToolbarsManager;
+                    else
+                        manager = tool.ToolbarsManager;
 
                     break;
 
